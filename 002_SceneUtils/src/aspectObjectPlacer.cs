@@ -1,0 +1,21 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class aspectObjectPlacer : MonoBehaviour {
+
+  public Transform obj;
+  public Transform aspect16;
+  public Transform aspect18;
+
+	// Use this for initialization
+	void Start () {
+    float mFloat = PlayerPrefs.GetFloat("aspectFloat1");
+    // Only 16 and 18.5 move obj. A 4:3 choice or an unset pref leaves it where it is.
+    if (mFloat == 16f) {
+      obj.transform.position = aspect16.position;
+    }
+    if (mFloat == 18.5f) {
+      obj.transform.position = aspect18.position;
+    }
+  }
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class goToAirportScene : MonoBehaviour {
+	
+	void OnMouseDown()
+	{
+		if (gameObject.tag == "airportButton") {
+			Application.LoadLevel("airport");
+		}
+	}
+}

@@ -1,0 +1,22 @@
+using UnityEngine;
+using UnityEngine.Analytics;
+
+public class goldenGateCollected : MonoBehaviour {
+	
+	public GameObject nug;
+	
+	/// <summary>
+	/// Sets a fixed flag and sends an analytics event, but adds to no city total.
+	/// </summary>
+	void OnTriggerEnter(Collider kush)
+	{
+		if(kush.gameObject.tag=="flyRing"){
+			
+			PlayerPrefs.SetInt ("goldenGate", 1);
+			
+			Analytics.CustomEvent("goldenGate Collected");
+
+			nug.SetActive (false);
+		}
+	}
+}

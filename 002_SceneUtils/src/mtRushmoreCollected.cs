@@ -1,0 +1,20 @@
+using UnityEngine;
+
+/// <summary>
+/// Marks the landmark as collected when an object tagged "flyRing" enters its trigger.
+/// </summary>
+public class mtRushmoreCollected : MonoBehaviour
+{
+	public GameObject nug;
+
+	void OnTriggerEnter (Collider kush) 
+	{
+		if (kush.gameObject.tag == "flyRing") 
+		{
+			// The saved flag is 1 once collected and keeps that value across sessions.
+			PlayerPrefs.SetInt("mountRushmore",1);
+			UnityEngine.Analytics.Analytics.CustomEvent("mountRushmore Collected");
+			nug.SetActive (false);
+		}
+	}
+} 

@@ -1,0 +1,77 @@
+using UnityEngine;
+using System.Collections;
+
+/// <summary>
+/// World-mode version of the stats panel; it updates every 3 seconds and has no panel visibility
+/// check.
+/// </summary>
+public class statsMenuWorld : MonoBehaviour
+{
+	public throttleControl throttleScr;
+	public planeInfo planeScr;
+	public Typewriter distanceType;
+	public float distanceFlown, distanceFlownPref, miles;
+	public float maxSpeed;
+	public float maxAlt;
+	public TextMesh distanceFlownText, topSpeedText, maxAltText;
+
+	void Start () 
+	{
+		maxSpeed = PlayerPrefs.GetFloat ("maxSpeed");
+		PlayerPrefs.GetFloat ("maxSpeed");
+		maxAlt = PlayerPrefs.GetFloat ("maxAlt");
+	}
+	
+	void OnEnable ()
+	{
+		maxSpeed = PlayerPrefs.GetFloat ("maxSpeed");
+		PlayerPrefs.GetFloat ("maxSpeed");
+		maxAlt = PlayerPrefs.GetFloat ("maxAlt");
+		StartCoroutine ("nug");
+	}
+
+	IEnumerator nug ()
+	{
+		while (true) 
+		{
+			// Each pass adds one second's worth of distance at the current speed, as in statsMenu,
+			// although the loop waits more than a second between passes.
+			yield return new WaitForSeconds (3f);
+
+			distanceFlownPref = PlayerPrefs.GetFloat ("distanceFlownTotal");
+			miles = 1.4667f * throttleScr.speed;
+			distanceFlown = miles / 5280;
+			distanceFlownPref = distanceFlownPref + distanceFlown;
+			double xRounded = System.Math.Round(distanceFlownPref, 4);
+			// The unrounded total is saved here; only the Typewriter text uses the 4-decimal
+			// value.
+			PlayerPrefs.SetFloat ("distanceFlownTotal", distanceFlownPref);
+			distanceType.initialText = xRounded.ToString () + " miles";
+			distanceFlownText.text = PlayerPrefs.GetFloat ("distanceFlownTotal").ToString ();
+			yield return new WaitForSeconds (0.1f);
+
+			#region SPEED
+			float newSpeed = throttleScr.speed;
+			float newSpeedRound = (float)System.Math.Round (newSpeed, 2);
+			maxSpeed = PlayerPrefs.GetFloat ("maxSpeed");
+
+			double newAlt = planeScr.altitude;
+			// Same altitude scaling as statsMenu: rounded altitude times 3 plus 110.
+			float newAltRound = (float)(System.Math.Round (planeScr.altitude, 2) * 3) + 110;
+			maxAlt = PlayerPrefs.GetFloat ("maxAlt");
+
+			#endregion
+
+			if(newSpeedRound > maxSpeed)
+			{
+				PlayerPrefs.SetFloat ("maxSpeed", newSpeedRound);
+				topSpeedText.text = newSpeedRound.ToString () + " mph";
+			}
+			if(newAltRound > maxAlt)
+			{
+				PlayerPrefs.SetFloat ("maxAlt", newAltRound);
+				maxAltText.text = newAltRound.ToString ();
+			}
+		}
+	}
+}
