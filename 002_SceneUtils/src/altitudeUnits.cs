@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using UnityEngine.UI;
 public class altitudeUnits : MonoBehaviour {
 
 	public planeInfo infoScr;

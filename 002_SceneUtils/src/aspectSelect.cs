@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.UI;
 
 /// <summary>
 /// Aspect choice button. The bool set on this instance picks which ratio a tap stores, and nug1,

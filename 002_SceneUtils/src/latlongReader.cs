@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using Wrld;
-using Wrld.Unity.UI;
 using Wrld.Space;
 using Wrld.MapCamera;
 

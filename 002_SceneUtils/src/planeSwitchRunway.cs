@@ -1,7 +1,5 @@
 using UnityEngine;
-using UnityEngine.UI;
 using System.Collections;
-using TUIOsharp.Entities;
 using System.Collections.Generic;
 
 /// <summary>

@@ -1,7 +1,5 @@
 using UnityEngine;
 using UnityEngine.Analytics;
-using UnityEngine.UI;
-using UnityEngine.SocialPlatforms;
 using UnityEngine.Advertisements;
 
 /// <summary>
