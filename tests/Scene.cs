@@ -1,3 +1,4 @@
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -13,13 +14,30 @@ public abstract class Scene
 	protected static GameObject Obj(string tag = "Untagged", string name = "obj")
 	{
 		GameObject o = new GameObject(name) { tag = tag };
-		o.AddComponent<BoxCollider>();
+		o.AddComponent<SphereCollider>();
 		return o;
 	}
 
 	protected static T Add<T>(string tag = "Untagged", string name = "obj") where T : Component, new()
 	{
 		return Obj(tag, name).AddComponent<T>();
+	}
+
+	// Wires every unset public field of an engine type (objects, transforms, text, sounds,
+	// renderers, colliders, cameras, materials, clips) with a new one named after the field; fields
+	// of the game's own scripts are left to the test.
+	protected static T Wire<T>(T script) where T : Component
+	{
+		foreach (FieldInfo f in script.GetType().GetFields())
+		{
+			if (f.GetValue(script) != null || f.FieldType.Assembly != typeof(GameObject).Assembly) continue;
+			if (f.FieldType == typeof(GameObject)) f.SetValue(script, new GameObject(f.Name));
+			else if (f.FieldType == typeof(Transform)) f.SetValue(script, new GameObject(f.Name).transform);
+			else if (typeof(Component).IsAssignableFrom(f.FieldType))
+				f.SetValue(script, typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(f.FieldType).Invoke(new GameObject(f.Name), null));
+			else if (f.FieldType == typeof(Material) || f.FieldType == typeof(AudioClip) || f.FieldType == typeof(RenderTexture)) f.SetValue(script, System.Activator.CreateInstance(f.FieldType));
+		}
+		return script;
 	}
 
 	protected static GameObject Off(string name = "off")

@@ -20,6 +20,10 @@ public class RiverRefraction : MonoBehaviour
 	public virtual void Start() {
 		tex = new Texture2D(Screen.width, Screen.height, TextureFormat.RGB24, false);
 		matrice = new Vector2(0, 0);
+		// The refraction camera renders only when OnPreCull calls Render, so it stays disabled.
+		WaterCam = new GameObject("WaterCam");
+		WaterCam.AddComponent<Camera>().enabled = false;
+		WaterCam.GetComponent<Camera>().farClipPlane = FarClipPlane;
 	}
 
 	public virtual void Update() {

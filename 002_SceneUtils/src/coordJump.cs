@@ -24,6 +24,9 @@ public class coordJump : MonoBehaviour {
 		
 		latitude = PlayerPrefs.GetFloat("jumpLat");
 		longitude = PlayerPrefs.GetFloat("jumpLong");
+		// The map starts at the jump target.
+		wrldScr.startLatitude = latitude;
+		wrldScr.startLongitude = longitude;
 		
 		int locationLog1 = PlayerPrefs.GetInt("logBookCoord1");
 		int locationLog2 = PlayerPrefs.GetInt("logBookCoord2");

@@ -47,7 +47,7 @@ public class loadChicagoInitiate : MonoBehaviour {
 			}
 		}
 
-		if (plane.gameObject.name == "Boeing Plane_Runway") {
+		if (plane.gameObject.name == "Boeing Passenger Plane_Runway") {
 			int playerRank = PlayerPrefs.GetInt ("Boeing747_Unlocked");
 			if (playerRank == 1) {
 				thisC.enabled = true;
@@ -59,7 +59,7 @@ public class loadChicagoInitiate : MonoBehaviour {
 		}
 
 		// This block repeats the Boeing check above with the same key and result.
-		if (plane.gameObject.name == "Boeing Plane_Runway") {
+		if (plane.gameObject.name == "Boeing Passenger Plane_Runway") {
 			int playerRank = PlayerPrefs.GetInt ("Boeing747_Unlocked");
 			if (playerRank == 1) {
 				thisC.enabled = true;

@@ -711,7 +711,7 @@ public class planeSwitchRunway : MonoBehaviour {
 		// the back button.
 		backS.Play ();
 		thisSprite.color = Color.green;
-		GameObject destroyPDummy = GameObject.Find ("Military Transport Plane_Runway");
+		GameObject destroyPDummy = GameObject.Find ("Small Passenger Plane_Runway");
 		if ((bool)destroyPDummy) {
 			Destroy (destroyPDummy);
 		}
@@ -781,7 +781,7 @@ public class planeSwitchRunway : MonoBehaviour {
 	{
 		backS.Play ();
 		thisSprite.color = Color.green;
-		GameObject destroyPDummy = GameObject.Find ("Military Transport Plane_Runway");
+		GameObject destroyPDummy = GameObject.Find ("Medium Passenger Plane_Runway");
 		if ((bool)destroyPDummy) {
 			Destroy (destroyPDummy);
 		}
@@ -845,7 +845,7 @@ public class planeSwitchRunway : MonoBehaviour {
 	{
 		backS.Play ();
 		thisSprite.color = Color.green;
-		GameObject destroyPDummy = GameObject.Find ("Large Transport Plane_Runway");
+		GameObject destroyPDummy = GameObject.Find ("Large Passenger Plane_Runway");
 		if ((bool)destroyPDummy) {
 			Destroy (destroyPDummy);
 		}

@@ -63,8 +63,8 @@ public class starList : MonoBehaviour
 		#region PLANESPREFS
 		mediumPlanePref = PlayerPrefs.GetInt ("c241_Unlocked");
 		largePlanePref = PlayerPrefs.GetInt ("AN-24PB_Unlocked");
-		boeingPlanePref = PlayerPrefs.GetInt ("Boeing_Unlocked");
-		militaryTransportPlanePref = PlayerPrefs.GetInt ("militaryTransport_Unlocked");
+		boeingPlanePref = PlayerPrefs.GetInt ("Boeing747_Unlocked");
+		militaryTransportPlanePref = PlayerPrefs.GetInt ("MilitaryTransportPlane_Unlocked");
 		stealthJetPref = PlayerPrefs.GetInt ("StealthJet_Unlocked");
 		stealthBomberPref = PlayerPrefs.GetInt ("StealthBomber_Unlocked");
 		stealthDronePref = PlayerPrefs.GetInt ("MQ9Drone_Unlocked");
@@ -224,8 +224,8 @@ public class starList : MonoBehaviour
 			#region PLANESPREFS
 			mediumPlanePref = PlayerPrefs.GetInt ("c241_Unlocked");
 			largePlanePref = PlayerPrefs.GetInt ("AN-24PB_Unlocked");
-			boeingPlanePref = PlayerPrefs.GetInt ("Boeing_Unlocked");
-			militaryTransportPlanePref = PlayerPrefs.GetInt ("militaryTransport_Unlocked");
+			boeingPlanePref = PlayerPrefs.GetInt ("Boeing747_Unlocked");
+			militaryTransportPlanePref = PlayerPrefs.GetInt ("MilitaryTransportPlane_Unlocked");
 			stealthJetPref = PlayerPrefs.GetInt ("StealthJet_Unlocked");
 			stealthBomberPref = PlayerPrefs.GetInt ("StealthBomber_Unlocked");
 			stealthDronePref = PlayerPrefs.GetInt ("MQ9Drone_Unlocked");

@@ -81,6 +81,13 @@ namespace UnityEngine
 			return new Touch { phase = phase, position = position, deltaPosition = deltaPosition };
 		}
 
+		// Takes an object out of the scene, as the asset (prefab) that Instantiate copies.
+		public static void Prefab(GameObject asset)
+		{
+			World.objects.Remove(asset);
+			foreach (Transform child in asset.transform) Prefab(child.gameObject);
+		}
+
 		// A contact with another collider: OnTriggerEnter on the object's scripts.
 		public static void Contact(GameObject target, Collider other)
 		{
