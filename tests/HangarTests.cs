@@ -103,6 +103,21 @@ public class HangarTests : Scene
 	}
 
 	[Fact]
+	public void MoverGoesAtSpeedPerSecondAndRunwayDestroyRemovesTheNamedCopy()
+	{
+		moveTowards mover = Wire(Add<moveTowards>());
+		mover.target.position = new Vector3(10, 0, 0);
+		mover.speed = 4;
+		GameObject old = new GameObject("Stealth Jet_Runway");
+		Add<runwayDestroy>().planeName = "Stealth Jet_Runway";
+		Host.Run(1f);
+		Assert.Equal(4f, mover.transform.position.x, 3);
+		Assert.True(old == null);
+		Host.Run(2f);
+		Assert.Equal(10f, mover.transform.position.x);
+	}
+
+	[Fact]
 	public void UnlockedPlaneTakesOffToChicago()
 	{
 		Hangar();
@@ -168,6 +183,117 @@ public class HangarTests : Scene
 		Host.Drag(list.gameObject);
 		Assert.True(list.fiveCoordStar_gold.activeSelf);
 		Assert.Equal(new[] { "Boeing Unlocked!", "c241 Unlocked!" }, Host.events);
+	}
+
+	[Fact]
+	public void InfoConditionShowsGoldOrGreyAfterWaitTime()
+	{
+		infoCondition info = Wire(Add<infoCondition>());
+		foreach (GameObject star in new[] { info.greyStar1, info.greyStar2, info.goldStar1, info.goldStar2 }) star.SetActive(false);
+		info.pref1Name = "flights";
+		info.pref1Amount = 2;
+		info.pref2Name = "globalCoords";
+		info.pref2Amount = 5;
+		info.waitTime = 1;
+		PlayerPrefs.SetInt("flights", 2);
+		PlayerPrefs.SetInt("globalCoords", 4);
+		Host.Run(0.9f);
+		Assert.False(info.goldStar1.activeSelf || info.greyStar2.activeSelf);
+		Host.Run(0.2f);
+		Assert.True(info.goldStar1.activeSelf && info.greyStar2.activeSelf);
+		Assert.False(info.greyStar1.activeSelf || info.goldStar2.activeSelf);
+	}
+
+	[Fact]
+	public void StatsGetterTypesIntAndRoundedFloatPrefs()
+	{
+		PlayerPrefs.SetInt("flights", 12);
+		PlayerPrefs.SetFloat("maxSpeed", 123.456f);
+		statsGetter[] stats = { Add<statsGetter>(), Add<statsGetter>() };
+		foreach (statsGetter s in stats)
+		{
+			s.typeScr = s.gameObject.AddComponent<Typewriter>();
+			s.gameObject.AddComponent<TextMesh>();
+		}
+		stats[0].numPrefName = "flights";
+		stats[0].intPref = true;
+		stats[1].numPrefName = "maxSpeed";
+		stats[1].floatPref = true;
+		stats[1].rounder = 1;
+		stats[1].optionalDetails = " mph";
+		Host.Frame(0.02f);
+		Assert.Equal("", stats[1].GetComponent<TextMesh>().text);
+		Host.Run(1f);
+		Assert.Equal("12", stats[0].GetComponent<TextMesh>().text);
+		Assert.Equal("123.5 mph", stats[1].GetComponent<TextMesh>().text);
+	}
+
+	[Fact]
+	public void OnlyAFinishedAdCountsIntoGlobalAdsWatched()
+	{
+		adsButton ads = Wire(Add<adsButton>("adsButton"));
+		PlayerPrefs.SetInt("globalAdsWatched", 2);
+		Host.Frame(0.02f);
+		Host.Tap(ads.gameObject);
+		Assert.Equal(3, PlayerPrefs.GetInt("globalAdsWatched"));
+		foreach (var result in new[] { UnityEngine.Advertisements.ShowResult.Skipped, UnityEngine.Advertisements.ShowResult.Failed })
+		{
+			Host.adResult = result;
+			Host.Tap(ads.gameObject);
+		}
+		Assert.Equal(3, PlayerPrefs.GetInt("globalAdsWatched"));
+		Host.adReady = false;
+		Host.Tap(ads.gameObject);
+		ads.tag = "other";
+		Host.adReady = true;
+		Host.Tap(ads.gameObject);
+		Assert.Equal(3, Host.adsShown);
+		Assert.Equal(4, ads.thisS.plays);
+	}
+
+	[Fact]
+	public void AircraftAnimationsTurnAsStated()
+	{
+		planeDisplayRotate display = Add<planeDisplayRotate>();
+		display.y = 30;
+		propellorRotator prop = Add<propellorRotator>();
+		prop.RotationSpeed = 2;
+		propellorRotatorV2 prop2 = Add<propellorRotatorV2>();
+		prop2.z = 90;
+		planeConstantRotation still = Add<planeConstantRotation>();
+		still.transform.Rotate(10, 20, 30);
+		rotationSame same = Add<rotationSame>();
+		wingShake wing = Add<wingShake>();
+		wing.wingScr = Add<wingShake>();
+		Host.Run(1f);
+		Assert.Equal(30f, display.transform.localEulerAngles.y, 2);
+		Assert.Equal(600f % 360, prop.transform.localEulerAngles.y, 2);
+		Assert.Equal(90f, prop2.transform.localEulerAngles.z, 2);
+		Assert.Equal(Quaternion.identity, still.transform.localRotation);
+		Assert.Equal(307.132f, same.transform.eulerAngles.y, 2);
+		Assert.InRange(wing.transform.eulerAngles.x, 265f, 275f);
+		Assert.InRange(wing.wingScr.WFS, 0.15f, 1f);
+		Assert.InRange(wing.wingScr.wingSpeed, 5f, 35f);
+	}
+
+	[Fact]
+	public void TimedRevealAndFades()
+	{
+		singleGameObjectActive reveal = Add<singleGameObjectActive>();
+		reveal.GO = Off();
+		reveal.waitTime = 2;
+		fadeAwake clear = Wire(Add<fadeAwake>());
+		fadeAwake2 fade = Wire(Add<fadeAwake2>());
+		Host.Run(1.9f);
+		Assert.False(reveal.GO.activeSelf);
+		Assert.Equal(0f, clear.fadeM.color.a);
+		Assert.Equal(1f, fade.fadeM.color.a);
+		Host.Run(0.2f);
+		Assert.True(reveal.GO.activeSelf);
+		Host.Run(5.5f);
+		Assert.InRange(fade.fadeM.color.a, 0.01f, 0.2f);
+		Host.Run(0.5f);
+		Assert.Equal(0f, fade.fadeM.color.a);
 	}
 
 	// A plane prefab with the animation scripts that the carousel starts on the outgoing copy.
