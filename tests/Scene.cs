@@ -40,6 +40,18 @@ public abstract class Scene
 		return script;
 	}
 
+	// Points a script's unset fields at what another holds under the same names, as a scene wires
+	// its buttons to the same HUD.
+	protected static T Share<T>(Component from, T to) where T : Component
+	{
+		foreach (FieldInfo f in to.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
+		{
+			FieldInfo g = from.GetType().GetField(f.Name);
+			if (g != null && g.FieldType == f.FieldType && f.GetValue(to) == null) f.SetValue(to, g.GetValue(from));
+		}
+		return to;
+	}
+
 	protected static GameObject Off(string name = "off")
 	{
 		GameObject o = new GameObject(name);
