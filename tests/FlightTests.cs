@@ -356,4 +356,85 @@ public class FlightTests : Scene
 		Assert.False(open.coll.activeSelf);
 		Assert.True(open.flyScr.enabled && open.throttleObj.activeSelf && open.gameObject.activeSelf);
 	}
+
+	// Records what a camera's render and a placed target see.
+	class Probe : MonoBehaviour
+	{
+		public bool fogWhileRendering = true;
+		public Transform target;
+		void OnPreRender() { fogWhileRendering = RenderSettings.fog; }
+		void SetTarget(Transform t) { target = t; }
+	}
+
+	[Fact]
+	public void CamFogTurnsFogOffOnlyWhileItsCameraRenders()
+	{
+		RenderSettings.fog = true;
+		Camera cam = new GameObject("cam").AddComponent<Camera>();
+		cam.gameObject.AddComponent<camFog>();
+		Probe probe = cam.gameObject.AddComponent<Probe>();
+		Host.Frame(0.02f);
+		Assert.False(probe.fogWhileRendering);
+		Assert.True(RenderSettings.fog);
+	}
+
+	[Fact]
+	public void PositionReadersGiveTheMapPlaceAndTheHeightAboveGround()
+	{
+		Wrld.WrldMap map = new GameObject("map").AddComponent<Wrld.WrldMap>();
+		map.startLatitude = 0;
+		map.startLongitude = 10;
+		latlongReader reader = new GameObject("reader").AddComponent<latlongReader>();
+		reader.wrldScr = map;
+		Wire(reader);
+		reader.cam.transform.position = new Vector3(1000, 0, 0);
+		new GameObject("Terrain").transform.position = new Vector3(0, -50, 0);
+		planeHeight height = new GameObject("plane").AddComponent<planeHeight>();
+		height.transform.position = new Vector3(0, 100, 0);
+		Host.Frame(0.02f);
+		Assert.Equal(Math.Round(0.3 / 6378137.0 * 180 / Math.PI, 6), reader.lat);
+		Assert.Equal(Math.Round(10 + 1000 / 6378137.0 * 180 / Math.PI, 6), reader.longtit);
+		Assert.Equal(150, height.heightAboveGround);
+		Obj(name: "ground").AddComponent<BoxCollider>().transform.position = new Vector3(0, 10, 0);
+		Host.Frame(0.02f);
+		Assert.Equal(89.5, height.altitude, 3);
+	}
+
+	[Fact]
+	public void PositionObjPinsItsObjectAtItsLatitudeLongitudeAndAltitude()
+	{
+		Wrld.WrldMap map = new GameObject("map").AddComponent<Wrld.WrldMap>();
+		map.startLatitude = 40;
+		map.startLongitude = -74;
+		positionOBJ pin = new GameObject("pin").AddComponent<positionOBJ>();
+		pin.Latitude = 40.001f;
+		pin.Longitude = -74;
+		pin.Altitude = 30;
+		pin.CubeTransform = pin.gameObject.AddComponent<Wrld.Space.GeographicTransform>();
+		pin.obj = pin.transform;
+		Host.Frame(0.02f);
+		Assert.Equal(0, pin.transform.position.x, 1);
+		Assert.Equal(30, pin.transform.position.y, 1);
+		Assert.Equal((40.001f - 40) * Math.PI / 180 * 6378137, pin.transform.position.z, 1);
+		Assert.Equal(154, pin.transform.localEulerAngles.y, 3);
+	}
+
+	[Fact]
+	public void ClickPlacesTheTargetOffTheSurfaceHit()
+	{
+		Add<Camera>("MainCamera", "cam").GetComponent<SphereCollider>().enabled = false;
+		UnityStandardAssets.SceneUtils.PlaceTargetWithMouse place = new GameObject("target").AddComponent<UnityStandardAssets.SceneUtils.PlaceTargetWithMouse>();
+		place.setTargetOn = new GameObject("setter");
+		Probe probe = place.setTargetOn.AddComponent<Probe>();
+		Host.Frame(0.02f);
+		Host.Click(new Vector3(100, 100, 0));
+		Host.Frame(0.02f);
+		Assert.Equal(Vector3.zero, place.transform.position);
+		Assert.Null(probe.target);
+		new GameObject("wall").AddComponent<BoxCollider>().transform.position = new Vector3(0, 0, 10);
+		Host.Click(new Vector3(960, 540, 0));
+		Host.Frame(0.02f);
+		Assert.Equal(new Vector3(0, 0, 8), place.transform.position);
+		Assert.Same(place.transform, probe.target);
+	}
 }
