@@ -80,4 +80,275 @@ public class WorldTests : Scene
 		Host.Frame(0.02f);
 		Assert.Same(river.fallback, m.GetTexture("_RefractTex"));
 	}
+
+	// Types into the keyboard that the last tap opened, a frame at a time, and closes it.
+	static void Type(string text, bool cancel = false)
+	{
+		Host.keyboard.text = text;
+		Host.Frame(0.02f);
+		Host.Frame(0.02f);
+		if (cancel) Host.keyboard.wasCanceled = true; else Host.keyboard.done = true;
+		Host.Frame(0.02f);
+	}
+
+	[Fact]
+	public void TypedCoordinatesJumpThroughTheTwoTapButton()
+	{
+		Application.loadedLevel = 2;
+		latEnter lat = Wire(Add<latEnter>("latEnter"));
+		longEnter lon = Wire(Add<longEnter>("longEnter"));
+		coordJump jump = Add<coordJump>();
+		jump.latitudeText = lat.latEnterText;
+		jump.longitudeText = lon.longEnterText;
+		Wire(jump).enabled = false;
+		coordJumpInitiate button = Add<coordJumpInitiate>("coordJumpInitiate");
+		button.coordScr = jump;
+		Wire(button).coords.SetActive(false);
+		Host.Frame(0.02f);
+		Host.Tap(lat.gameObject);
+		Type("40.6892494123");
+		Assert.Equal("40.6892494", lat.latEnterText.text);
+		Host.Tap(lon.gameObject);
+		Type("-74.0445");
+		Host.Tap(lon.gameObject);
+		Type("-74.0", cancel: true);
+		Assert.Equal("-74.0", lon.longEnterText.text);
+		Host.Tap(button.gameObject);
+		Host.Run(0.15f);
+		Assert.True(button.coords.activeSelf);
+		Assert.False(button.mini.activeSelf || button.coll.enabled);
+		Assert.Equal(Color.green, button.icon.color);
+		Assert.False(jump.enabled);
+		Host.Tap(button.gameObject);
+		Assert.Equal(40.6892494f, PlayerPrefs.GetFloat("jumpLat"));
+		Assert.Equal(-74.0f, PlayerPrefs.GetFloat("logBookLong1"));
+		Host.Run(0.45f);
+		Assert.Empty(Host.levelsAsked);
+		Host.Run(0.1f);
+		Assert.Equal(1, PlayerPrefs.GetInt("logBookCoord1"));
+		Assert.Equal(1, PlayerPrefs.GetInt("globalCoords"));
+		Assert.Equal(new[] { "Chicago" }, Host.levelsAsked);
+	}
+
+	[Fact]
+	public void JumpHistoryFillsInOrderThenShiftsAndBadFieldsStoreNothing()
+	{
+		for (int i = 1; i <= 3; i++) PlayerPrefs.SetInt("logBookCoord" + i, 1);
+		PlayerPrefs.SetInt("globalCoords", 7);
+		coordJump jump = Wire(Add<coordJump>());
+		jump.enabled = false;
+		jump.latitudeText.text = "10";
+		jump.longitudeText.text = "20";
+		Host.Frame(0.02f);
+		jump.enabled = true;
+		Host.Run(0.6f);
+		Assert.Equal(10f, PlayerPrefs.GetFloat("logBookLat4"));
+		Assert.False(PlayerPrefs.HasKey("logBookLat5"));
+		Assert.True(PlayerPrefs.HasKey("logBookCoord4"));
+		Assert.Equal(8, PlayerPrefs.GetInt("globalCoords"));
+		for (int i = 1; i <= 10; i++)
+		{
+			PlayerPrefs.SetInt("logBookCoord" + i, 1);
+			PlayerPrefs.SetFloat("logBookLat" + i, i);
+		}
+		jump.enabled = false;
+		jump.latitudeText.text = "99";
+		jump.enabled = true;
+		Assert.Equal(99f, PlayerPrefs.GetFloat("logBookLat1"));
+		Assert.Equal(1f, PlayerPrefs.GetFloat("logBookLat2"));
+		Assert.Equal(9f, PlayerPrefs.GetFloat("logBookLat10"));
+		Assert.Equal(8, PlayerPrefs.GetInt("globalCoords"));
+		Assert.Equal(2, Host.levelsAsked.Count);
+		foreach (string bad in new[] { "", "north" })
+		{
+			PlayerPrefs.DeleteAll();
+			jump.enabled = false;
+			jump.latitudeText.text = bad;
+			jump.enabled = true;
+			Assert.Empty(Host.prefs);
+		}
+	}
+
+	[Fact]
+	public void CurrentLocationCopiesTheShownPlaceAndCancelClosesThePanel()
+	{
+		currentLocation here = Wire(Add<currentLocation>("currentLocation"));
+		here.latCoordsInfo.text = "41.8781°";
+		here.longCoordsInfo.text = "-87.6298°";
+		coordJumpInitiate button = Wire(Add<coordJumpInitiate>("coordJumpInitiate"));
+		coordJumpCancel cancel = Share(button, Add<coordJumpCancel>("coordJumpCancel"));
+		cancel.coordRoot = button.coords;
+		cancel.coordJumper = button.gameObject;
+		Wire(cancel);
+		Host.Frame(0.02f);
+		Host.Tap(here.gameObject);
+		Assert.Equal("41.8781", here.latCoords.text);
+		Assert.Equal("-87.6298", here.longCoords.text);
+		Host.Tap(button.gameObject);
+		Host.Run(0.15f);
+		Host.Tap(cancel.gameObject);
+		Assert.False(button.coords.activeSelf);
+		Assert.True(button.mini.activeSelf && button.coll.enabled && button.logBookC.enabled);
+		Assert.Equal("coordJumpInitiate", button.tag);
+		Assert.Equal(Color.white, button.icon.color);
+		Host.Tap(button.gameObject);
+		Host.Run(0.15f);
+		Assert.True(button.coords.activeSelf);
+	}
+
+	[Fact]
+	public void LogbookOpensOnATapNotADragAndItsTabsShowOneTableEach()
+	{
+		logbookInitiate open = Wire(Add<logbookInitiate>("logbookInitiate"));
+		open.logbookCoords.SetActive(false);
+		logbookCancel cancel = Share(open, Add<logbookCancel>("logbookCancel"));
+		cancel.logbookRoot = open.logbookCoords;
+		Wire(cancel);
+		Host.Frame(0.02f);
+		Host.Touches(Host.Finger(TouchPhase.Began, new Vector2(0, 0), new Vector2(0, 0)));
+		Host.Tap(open.gameObject);
+		Host.Run(0.15f);
+		Assert.False(open.logbookCoords.activeSelf);
+		Host.Touches(Host.Finger(TouchPhase.Ended, new Vector2(0, 0), new Vector2(0, 0)));
+		Host.Tap(open.gameObject);
+		Host.Run(0.15f);
+		Assert.True(open.logbookCoords.activeSelf);
+		Assert.False(open.camSwitch.activeSelf || open.coordJump.enabled);
+		Assert.Equal(Color.green, open.title.color);
+		Assert.Same(open.greenM, open.line3.sharedMaterial);
+		Host.Tap(cancel.gameObject);
+		Assert.False(open.logbookCoords.activeSelf);
+		Assert.True(open.camSwitch.activeSelf && open.coordJump.enabled);
+		Assert.Equal(Color.white, open.title.color);
+		Assert.Same(cancel.whiteM, open.line3.sharedMaterial);
+
+		flightHistorySelect history = Wire(Add<flightHistorySelect>("flightHistorySelect"));
+		history.greenCircleHT.AddComponent<MeshRenderer>();
+		history.greenCircleSFT.AddComponent<MeshRenderer>();
+		flightSavedSelect saved = Wire(Share(history, Add<flightSavedSelect>("savedFlightsSelect")));
+		Host.Tap(saved.gameObject);
+		Assert.True(history.savedFlightsTable.activeSelf);
+		Assert.False(history.historyTable.activeSelf);
+		Assert.Same(history.greenM, history.greenCircleSFT.GetComponent<Renderer>().sharedMaterial);
+		Host.Tap(history.gameObject);
+		Assert.True(history.historyTable.activeSelf);
+		Assert.False(history.savedFlightsTable.activeSelf);
+		Assert.Same(history.blackM, history.greenCircleSFT.GetComponent<Renderer>().sharedMaterial);
+	}
+
+	// A saved-flight slot: name, latitude and longitude, each edited through the keyboard.
+	[Fact]
+	public void SavedFlightFieldsAreSavedOnlyOnDone()
+	{
+		PlayerPrefs.SetString("savedFlight3", "Paris");
+		PlayerPrefs.SetFloat("savedLat3", 48.8566f);
+		logBook_flightSave name = Add<logBook_flightSave>("flightNameSave");
+		logBook_latSave lat = Add<logBook_latSave>("flightLatSave");
+		logBook_longSave lon = Add<logBook_longSave>("flightLongSave");
+		name.prefName = "savedFlight3";
+		lat.prefName = "savedLat3";
+		lon.prefName = "savedLong3";
+		foreach (Component c in new Component[] { name, lat, lon })
+		{
+			c.gameObject.AddComponent<TextMesh>();
+			c.GetType().GetField("typeScr").SetValue(c, c.gameObject.AddComponent<Typewriter>());
+			Wire(c);
+		}
+		Host.Run(1f);
+		Assert.Equal("Paris", name.GetComponent<TextMesh>().text);
+		Assert.Equal("48.8566°", lat.GetComponent<TextMesh>().text);
+		Assert.Equal("0°", lon.GetComponent<TextMesh>().text);
+		Host.Tap(name.gameObject);
+		Type("Rio", cancel: true);
+		Assert.Equal("Paris", PlayerPrefs.GetString("savedFlight3"));
+		Host.Tap(name.gameObject);
+		Host.keyboard.text = "A very long flight name";
+		Host.Frame(0.02f);
+		Type(Host.keyboard.text);
+		Assert.Equal("A very long fli", PlayerPrefs.GetString("savedFlight3"));
+		Host.Tap(lat.gameObject);
+		Host.keyboard.text = "-22.906847";
+		Host.Frame(0.02f);
+		Type(Host.keyboard.text);
+		Assert.Equal(-22.9068f, PlayerPrefs.GetFloat("savedLat3"));
+		Host.Tap(lon.gameObject);
+		Host.keyboard.text = "-43.17289633";
+		Host.Frame(0.02f);
+		Type(Host.keyboard.text);
+		Assert.Equal(-43.172896f, PlayerPrefs.GetFloat("savedLong3"));
+		Host.Tap(lat.gameObject);
+		Type("north");
+		Assert.Equal(-22.9068f, PlayerPrefs.GetFloat("savedLat3"));
+	}
+
+	[Fact]
+	public void SlotIsClearedCopiedFromTheHudAndShownWithADegreeSign()
+	{
+		logBook_clearPref clear = Wire(Add<logBook_clearPref>("flightPrefClear"));
+		clear.flightNum = 3;
+		clear.namePref = "savedFlight3";
+		clear.latPref = "savedLat3";
+		clear.longPref = "savedLong3";
+		latlongCopy copy = Wire(Add<latlongCopy>("latlongCopy"));
+		copy.prefLatName = "savedLat3";
+		copy.prefLongName = "savedLong3";
+		copy.latTextCopy.text = "41.8781°";
+		copy.longTextCopy.text = "-87.6298°";
+		PlayerPrefs.SetString("savedFlight3", "Paris");
+		PlayerPrefs.SetFloat("savedLat3", 48.8566f);
+		PlayerPrefs.SetFloat("savedLong3", 2.3522f);
+		Host.Frame(0.02f);
+		Host.Tap(clear.gameObject);
+		Assert.Equal("Flight 3", clear.nameText.text);
+		Assert.Equal("0°", clear.latText.text);
+		Assert.Empty(Host.prefs);
+		Host.Tap(copy.gameObject);
+		Assert.Equal("41.8781°", copy.latText.text);
+		Assert.Equal(41.8781f, PlayerPrefs.GetFloat("savedLat3"));
+		Assert.Equal(-87.6298f, PlayerPrefs.GetFloat("savedLong3"));
+		latGetter getLat = Add<latGetter>();
+		longGetter getLong = Add<longGetter>();
+		getLat.latPrefName = "savedLat3";
+		getLong.longPrefName = "savedLong3";
+		foreach (Component c in new Component[] { getLat, getLong })
+		{
+			c.gameObject.AddComponent<TextMesh>();
+			c.GetType().GetField("typeScr").SetValue(c, c.gameObject.AddComponent<Typewriter>());
+		}
+		Host.Run(1f);
+		Assert.Equal("41.8781°", getLat.GetComponent<TextMesh>().text);
+		Assert.Equal("-87.6298°", getLong.GetComponent<TextMesh>().text);
+	}
+
+	[Fact]
+	public void LogbookEntryJumpsCountsTheFlightAndReloads()
+	{
+		Application.loadedLevel = 2;
+		PlayerPrefs.SetInt("flights", 4);
+		coordJump_logBook entry = Wire(Add<coordJump_logBook>("coordJumpLogbook"));
+		entry.latitudeText.text = "-33.8688°";
+		entry.longitudeText.text = "151.2093°";
+		Host.Frame(0.02f);
+		Host.Tap(entry.gameObject);
+		Assert.Equal(-33.8688f, PlayerPrefs.GetFloat("jumpLat"));
+		Assert.Equal(151.2093f, PlayerPrefs.GetFloat("jumpLong"));
+		Assert.Equal(5, PlayerPrefs.GetInt("flights"));
+		Assert.Equal(new[] { "Chicago" }, Host.levelsAsked);
+	}
+
+	[Fact]
+	public void ClearFlightHistoryResetsTheJumpPointAndDeletesTheTenSlots()
+	{
+		for (int i = 1; i <= 10; i++)
+		{
+			PlayerPrefs.SetInt("logBookCoord" + i, 1);
+			PlayerPrefs.SetFloat("logBookLat" + i, i);
+			PlayerPrefs.SetFloat("logBookLong" + i, i);
+		}
+		PlayerPrefs.SetFloat("jumpLat", 5);
+		Host.Tap(Wire(Add<clearFlightHistory>("clearHistory")).gameObject);
+		Assert.Equal(new[] { "jumpLat", "jumpLong" }, new System.Collections.Generic.List<string>(Host.prefs.Keys).ToArray());
+		Assert.Equal(41.8781f, PlayerPrefs.GetFloat("jumpLat"));
+		Assert.Equal(-87.6298f, PlayerPrefs.GetFloat("jumpLong"));
+	}
 }
