@@ -351,4 +351,84 @@ public class WorldTests : Scene
 		Assert.Equal(41.8781f, PlayerPrefs.GetFloat("jumpLat"));
 		Assert.Equal(-87.6298f, PlayerPrefs.GetFloat("jumpLong"));
 	}
+
+	// The plane over each city in turn: the HUD reads the place from the map under the camera.
+	[Fact]
+	public void RingManagerShowsUncollectedMarkersInsideEachCityBox()
+	{
+		Wrld.WrldMap map = new GameObject("map").AddComponent<Wrld.WrldMap>();
+		map.startLatitude = 41.8781;
+		map.startLongitude = -87.6298;
+		ringManager rings = new GameObject("rings").AddComponent<ringManager>();
+		rings.infoScr = Wire(new GameObject("hud").AddComponent<planeInfo>());
+		Transform holder = new GameObject("holder").transform;
+		foreach (System.Reflection.FieldInfo f in typeof(ringManager).GetFields())
+			if (f.FieldType == typeof(GameObject) && f.DeclaringType == typeof(ringManager)) { GameObject marker = Off(f.Name); marker.transform.parent = holder; f.SetValue(rings, marker); }
+		PlayerPrefs.SetInt("Chicago_Bean", 1);
+		rings.ring2_CHICAGO.SetActive(true);
+		Host.Frame(0.02f);
+		Host.Frame(0.02f);
+		Assert.True(rings.ring1_CHICAGO.activeSelf && rings.ring7_CHICAGO.activeSelf);
+		Assert.Null(rings.ring1_CHICAGO.transform.parent);
+		Assert.False(rings.ring2_CHICAGO.activeSelf);
+		Assert.False(rings.box1_LA.activeSelf);
+		map.startLatitude = 34.05;
+		map.startLongitude = -118.3;
+		Host.Frame(0.02f);
+		Host.Frame(0.02f);
+		Assert.True(rings.box1_LA.activeSelf && rings.ring1_CHICAGO.activeSelf);
+		Assert.False(rings.libertyStatue_NYC.activeSelf);
+		map.startLatitude = 0;
+		map.startLongitude = 0;
+		Host.Frame(0.02f);
+		PlayerPrefs.SetInt("LA_USBankTower", 1);
+		Host.Run(0.1f);
+		Assert.True(rings.box1_LA.activeSelf);
+		Assert.False(PlayerPrefs.HasKey("whiteHouse"));
+		map.startLatitude = 38.89;
+		map.startLongitude = -77.036;
+		Host.Frame(0.02f);
+		Host.Frame(0.02f);
+		Assert.Equal(1, PlayerPrefs.GetInt("whiteHouse"));
+	}
+
+	[Fact]
+	public void EachLandmarkIsCollectedByTheRingOnly()
+	{
+		GameObject plane = Obj("deletePlane", "plane");
+		var landmarks = new (Component script, string pref, string total, string analytic)[] {
+			(Add<flyRingCollected>(), "Chicago_Bean", "CHICAGOTOTAL", "Bean Collected"), (Add<flyBoxCollected>(), "LA_River", "LATOTAL", "River Collected"),
+			(Add<goldenGateCollected>(), "goldenGate", null, "goldenGate Collected"), (Add<londonBoatCollected>(), "londonBoat", null, "londonBoat Collected"),
+			(Add<mtRushmoreCollected>(), "mountRushmore", null, "mountRushmore Collected"), (Add<mtStHelensCollected>(), "mountStHelens", null, "mountStHelens Collected"),
+			(Add<statueOfLibertyCollected>(), "libertyStatue", null, "libertyStatue Collected") };
+		foreach (var (script, pref, total, analytic) in landmarks)
+		{
+			Wire(script);
+			if (total == null) continue;
+			script.GetType().GetField("prefName").SetValue(script, pref);
+			script.GetType().GetField("analyticName").SetValue(script, analytic);
+			PlayerPrefs.SetInt(total, 2);
+		}
+		Host.Frame(0.02f);
+		foreach (var (script, pref, total, analytic) in landmarks)
+		{
+			GameObject marker = (GameObject)script.GetType().GetField("nug").GetValue(script);
+			Host.Contact(script.gameObject, plane.GetComponent<Collider>());
+			Assert.True(marker.activeSelf);
+			Host.Contact(script.gameObject, Obj("flyRing").GetComponent<Collider>());
+			Assert.False(marker.activeSelf);
+			Assert.Equal(1, PlayerPrefs.GetInt(pref));
+			if (total != null) Assert.Equal(3, PlayerPrefs.GetInt(total));
+			Assert.Equal(analytic, Host.events[Host.events.Count - 1]);
+		}
+		Assert.Equal(landmarks.Length, Host.events.Count);
+		deletePlane delete = Add<deletePlane>();
+		delete.thisPlane = new GameObject("old plane");
+		Host.Contact(delete.gameObject, Obj("flyRing").GetComponent<Collider>());
+		Host.Frame(0.02f);
+		Assert.True(delete.thisPlane != null);
+		Host.Contact(delete.gameObject, plane.GetComponent<Collider>());
+		Host.Frame(0.02f);
+		Assert.True(delete.thisPlane == null);
+	}
 }
