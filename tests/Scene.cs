@@ -24,7 +24,7 @@ public abstract class Scene
 	}
 
 	// Wires every unset public field of an engine type (objects, transforms, text, sounds,
-	// renderers, colliders, cameras, materials, clips) with a new one named after the field; fields
+	// renderers, colliders, cameras, materials, textures, clips) with a new one named after the field; fields
 	// of the game's own scripts are left to the test.
 	protected static T Wire<T>(T script) where T : Component
 	{
@@ -35,7 +35,8 @@ public abstract class Scene
 			else if (f.FieldType == typeof(Transform)) f.SetValue(script, new GameObject(f.Name).transform);
 			else if (typeof(Component).IsAssignableFrom(f.FieldType))
 				f.SetValue(script, typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(f.FieldType).Invoke(new GameObject(f.Name), null));
-			else if (f.FieldType == typeof(Material) || f.FieldType == typeof(AudioClip) || f.FieldType == typeof(RenderTexture)) f.SetValue(script, System.Activator.CreateInstance(f.FieldType));
+			else if (f.FieldType == typeof(Texture2D)) f.SetValue(script, new Texture2D(1, 1));
+			else if (f.FieldType == typeof(Material) || f.FieldType == typeof(AudioClip) || typeof(Texture).IsAssignableFrom(f.FieldType)) f.SetValue(script, System.Activator.CreateInstance(f.FieldType));
 		}
 		return script;
 	}

@@ -431,4 +431,130 @@ public class WorldTests : Scene
 		Host.Frame(0.02f);
 		Assert.True(delete.thisPlane == null);
 	}
+
+	[Fact]
+	public void TimeOfDayGoesRoundFourTimesBlendingOverDuration()
+	{
+		timeChange time = Add<timeChange>("ToD_0800");
+		time.waterScr = Wire(Add<changeWater>());
+		Wire(time).duration = 2;
+		Host.Frame(0.02f);
+		var steps = new[] { ("ToD_1600", time.ToD0800_1600, "afternoon"), ("ToD_2000", time.ToD1600_2000, "dusk"), ("ToD_2400", time.ToD2000_2400, "night"), ("ToD_0800", time.ToD2400_0800, "morning") };
+		foreach (var (tag, sky, name) in steps)
+		{
+			Host.Tap(time.gameObject);
+			Host.Run(1.1f);
+			Assert.Equal(tag, time.tag);
+			Assert.Same(sky, RenderSettings.skybox);
+			Assert.Equal(0.5f, sky.GetFloat("_Blend"), 1);
+			Host.Tap(time.gameObject);
+			Host.Run(1.3f);
+			Assert.Equal(tag, time.tag);
+			Assert.Equal(1f, sky.GetFloat("_Blend"));
+			Assert.Equal("Time set to " + name, Host.events[Host.events.Count - 1]);
+		}
+		Assert.Equal(4, Host.events.Count);
+		Assert.Equal(new Color(0.8f, 0.85f, 0.65f), RenderSettings.ambientLight);
+		Assert.Equal(Color.white, time.morningIcon.color);
+	}
+
+	[Fact]
+	public void BuildingModesCycleAndRaiseEachFlag()
+	{
+		buildingChange modes = Add<buildingChange>("buildingsNormal");
+		modes.timeScr = Add<timeChange>();
+		modes.timeScr.enabled = false;
+		foreach (string tag in new[] { "buildingsOff", "buildingTrans", "buildingTrans2", "buildingsNormal" })
+		{
+			Host.Tap(modes.gameObject);
+			Host.Run(0.5f);
+			Host.Tap(modes.gameObject);
+			Host.Run(2f);
+			Assert.Equal(tag, modes.tag);
+		}
+		Assert.True(modes.timeScr.buildingsOFF && modes.timeScr.buildingsTrans && modes.timeScr.buildingsTrans2 && modes.timeScr.buildingsNormal);
+	}
+
+	[Fact]
+	public void ThemesGoRoundWithOneIconAndTheirTextures()
+	{
+		changeTheme theme = Wire(Add<changeTheme>("themeOG"));
+		Host.Frame(0.02f);
+		Assert.Same(theme.og_tex7, theme.tex7.mainTexture);
+		var steps = new[] { ("themeSnow", theme.whiteIcon, theme.snow_buildings, theme.snow_treetops), ("themeScifi", theme.blueIcon, theme.scifi_buildings, theme.scifi_treetops),
+			("themeMe", theme.redIcon, theme.me_buildings, theme.me_treetops), ("themeOG", theme.greyIcon, theme.og_buildings, theme.og_treetops) };
+		foreach (var (tag, icon, buildings, treetops) in steps)
+		{
+			Host.Tap(theme.gameObject);
+			Host.Run(0.15f);
+			Assert.Equal(tag, theme.tag);
+			Assert.Single(new[] { theme.greyIcon, theme.whiteIcon, theme.blueIcon, theme.redIcon }, i => i.activeSelf);
+			Assert.True(icon.activeSelf);
+			Assert.Same(buildings, theme.buildings.mainTexture);
+			Assert.Same(treetops, theme.treetops.mainTexture);
+		}
+	}
+
+	[Fact]
+	public void RoadsFadeToYellowAndRedAndBack()
+	{
+		roadMap roads = Wire(Add<roadMap>("roadOff"));
+		roads.duration = 2;
+		Host.Frame(0.02f);
+		Host.Tap(roads.gameObject);
+		Host.Run(1.1f);
+		Host.Tap(roads.gameObject);
+		Host.Run(1.3f);
+		Assert.Equal("roadOn", roads.tag);
+		Assert.Equal(Color.yellow, roads.roadM.GetColor("_EmissionColor"));
+		Assert.Equal(Color.red, roads.railM.GetColor("_EmissionColor"));
+		Assert.Equal(new[] { "Road Map Turned On" }, Host.events);
+		Host.Tap(roads.gameObject);
+		Host.Run(2.4f);
+		Assert.Equal("roadOff", roads.tag);
+		Assert.Equal(Color.black, roads.roadM.GetColor("_EmissionColor"));
+		Assert.Equal(0f, roads.roadOnIcon.color.a);
+	}
+
+	[Fact]
+	public void MapLayersGoRoundFourStates()
+	{
+		mapChange layers = Wire(Add<mapChange>("mapNormal"));
+		foreach (string part in new[] { "Buildings", "Terrain", "Roads" }) new GameObject(part).transform.parent = layers.wrldGO;
+		layers.thisC = layers.GetComponent<Collider>();
+		layers.thisC.enabled = false;
+		Host.Run(2.1f);
+		var states = new[] { ("mapNoBuildings", false, true, true), ("mapNoTerrain", true, true, false), ("mapNoRoads", true, false, true), ("mapNormal", true, true, true) };
+		foreach (var (tag, buildings, terrain, roads) in states)
+		{
+			Host.Tap(layers.gameObject);
+			Host.Run(0.15f);
+			Assert.Equal(tag, layers.tag);
+			Assert.Equal((buildings, terrain, roads), (layers.wrldBuildings.gameObject.activeSelf, layers.wrldTerrain.gameObject.activeSelf, layers.wrldRoads.gameObject.activeSelf));
+		}
+	}
+
+	[Fact]
+	public void RadioPlaysCivilianOrMilitaryChatterByThePlane()
+	{
+		foreach (bool military in new[] { false, true })
+		{
+			Host.Clear();
+			radioChatter radio = Wire(Add<radioChatter>("radioOff"));
+			foreach (GameObject plane in new[] { radio.smallPlane, radio.mediumPlane, radio.largePlane, radio.boeingPlane, radio.militaryTransportPlane, radio.stealthJetPlane, radio.stealthBomberPlane }) plane.SetActive(false);
+			radio.smallPlane.SetActive(!military);
+			radio.MQ9Drone.SetActive(military);
+			Host.Frame(0.02f);
+			Host.Tap(radio.gameObject);
+			Host.Run(0.15f);
+			string clip = (military ? "militaryChatter" : "civilianChatter") + radio.randomC;
+			Assert.Same(radio.GetType().GetField(clip).GetValue(radio), radio.radioC.clip);
+			Assert.True(radio.radioC.isPlaying && radio.micOn.activeSelf);
+			Assert.Equal("radioOn", radio.tag);
+			Host.Tap(radio.gameObject);
+			Host.Run(0.15f);
+			Assert.False(radio.radioC.isPlaying || radio.micOn.activeSelf);
+			Assert.Equal("radioOff", radio.tag);
+		}
+	}
 }
