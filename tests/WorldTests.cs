@@ -557,4 +557,74 @@ public class WorldTests : Scene
 			Assert.Equal("radioOff", radio.tag);
 		}
 	}
+
+	// 100 mph is 1.4667 * 100 / 5280 miles a tick; the records keep the highest speed and altitude.
+	[Fact]
+	public void StatsAddTheDistanceFlownAndKeepTheRecords()
+	{
+		statsMenu stats = Add<statsMenu>();
+		statsMenuWorld world = Add<statsMenuWorld>();
+		stats.throttleScr = world.throttleScr = Add<throttleControl>();
+		stats.throttleScr.enabled = false;
+		stats.throttleScr.speed = 100;
+		stats.planeScr = world.planeScr = Add<planeInfo>();
+		stats.planeScr.enabled = false;
+		stats.planeScr.altitude = 500;
+		foreach (Component c in new Component[] { stats, world })
+		{
+			GameObject typing = new GameObject("typing");
+			typing.AddComponent<TextMesh>();
+			c.GetType().GetField("distanceType").SetValue(c, typing.AddComponent<Typewriter>());
+			Wire(c);
+		}
+		PlayerPrefs.SetFloat("distanceFlownTotal", 1);
+		Host.Run(1.05f);
+		Assert.Equal(1.028f, PlayerPrefs.GetFloat("distanceFlownTotal"));
+		Assert.Equal("1.028 miles", stats.distanceFlownText.text);
+		Host.Run(0.1f);
+		Assert.Equal(100f, PlayerPrefs.GetFloat("maxSpeed"));
+		Assert.Equal(1610f, PlayerPrefs.GetFloat("maxAlt"));
+		Assert.Equal("100 mph", stats.topSpeedText.text);
+		stats.throttleScr.speed = 50;
+		stats.planeScr.altitude = 100;
+		stats.statsObj.SetActive(false);
+		stats.enabled = false;
+		Host.Run(1f);
+		Assert.Equal("", stats.distanceFlownText.text);
+		Assert.Equal(100f, PlayerPrefs.GetFloat("maxSpeed"));
+		Assert.Equal(1610f, PlayerPrefs.GetFloat("maxAlt"));
+		Host.Run(2f);
+		Assert.Equal("1.0559 miles", world.distanceType.initialText);
+		Assert.Equal("1.0559 miles", world.distanceType.GetComponent<TextMesh>().text);
+	}
+
+	[Fact]
+	public void FirstRunTutorialLocksTheControlsShowsTheHintsThenFreesThem()
+	{
+		tutorial tut = Wire(Add<tutorial>());
+		foreach (GameObject hint in new[] { tut.tut1, tut.tut2, tut.tut3, tut.timeTUT }) hint.SetActive(false);
+		Host.Run(0.3f);
+		Assert.False(tut.throttleObj.enabled || tut.mini.enabled || tut.minimizeB.enabled);
+		Host.Run(5f);
+		Assert.True(tut.tut1.activeSelf);
+		Host.Run(5f);
+		Assert.True(tut.tut2.activeSelf && tut.timeTUT.activeSelf);
+		Assert.False(tut.tut1.activeSelf);
+		Host.Run(7f);
+		Assert.True(tut.tut3.activeSelf && tut.throttleObj.enabled);
+		Assert.False(tut.mini.enabled || tut.timeTUT.activeSelf);
+		Assert.False(PlayerPrefs.HasKey("tut"));
+		Host.Run(5f);
+		Assert.False(tut.tut3.activeSelf);
+		Assert.True(tut.mini.enabled && tut.minimizeB.enabled);
+		Assert.Equal(1, PlayerPrefs.GetInt("tut"));
+
+		Host.Clear();
+		PlayerPrefs.SetInt("tut", 1);
+		tut = Wire(Add<tutorial>());
+		tut.tut1.SetActive(false);
+		Host.Run(6f);
+		Assert.True(tut.throttleObj.enabled && tut.mini.enabled);
+		Assert.False(tut.tut1.activeSelf);
+	}
 }
