@@ -19,8 +19,7 @@ public class FlightTests : Scene
 		info.throttleScr.speed = 100;
 		Wire(info).planeTr.position = new Vector3(0, 5280, 0);
 		info.alt_ft = info.speed_mph = true;
-		BoxCollider ground = Obj(name: "ground").AddComponent<BoxCollider>();
-		UnityEngine.Object.Destroy(ground.GetComponent<SphereCollider>());
+		BoxCollider ground = new GameObject("ground").AddComponent<BoxCollider>();
 		ground.transform.position = new Vector3(0, -0.5f, 0);
 		altitudeUnits alt = Wire(Add<altitudeUnits>("alt_ft"));
 		alt.infoScr = info;

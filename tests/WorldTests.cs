@@ -79,6 +79,9 @@ public class WorldTests : Scene
 		river.refraction = false;
 		Host.Frame(0.02f);
 		Assert.Same(river.fallback, m.GetTexture("_RefractTex"));
+		river.renderers = new Renderer[] { null };
+		Host.Frame(0.02f);
+		Assert.False(river.enabled);
 	}
 
 	// Types into the keyboard that the last tap opened, a frame at a time, and closes it.
