@@ -62,7 +62,8 @@ namespace UnityEngine
 			float b = Vector3.Dot(oc, direction);
 			float q = Vector3.Dot(oc, oc) - r * r;
 			if (q <= 0) return -1;
-			float disc = b * b - q;
+			Vector3 across = oc - direction * b;
+			float disc = r * r - Vector3.Dot(across, across);
 			if (disc < 0 || b > 0) return -1;
 			float t = -b - (float)Math.Sqrt(disc);
 			normal = (origin + direction * t - c).normalized;
