@@ -6,8 +6,6 @@ namespace UnityEngine
 {
 	public class Collider : Behaviour
 	{
-		public bool isTrigger;
-
 		// Distance along a normalized ray to the collider's surface, or -1; the normal is set on a hit.
 		internal virtual float Hit(Vector3 origin, Vector3 direction, out Vector3 normal) { normal = Vector3.zero; return -1; }
 	}

@@ -8,7 +8,6 @@ namespace UnityEngine
 	{
 		public Rect rect = new Rect(0, 0, 1, 1);
 		public float fieldOfView = 60;
-		public bool orthographic;
 		public float orthographicSize = 5;
 		public float nearClipPlane = 0.3f;
 		public float farClipPlane = 1000;
@@ -36,7 +35,7 @@ namespace UnityEngine
 		public Vector3 ViewportToWorldPoint(Vector3 position)
 		{
 			float aspect = (float)pixelWidth / pixelHeight;
-			float h = orthographic ? orthographicSize : (float)System.Math.Tan(fieldOfView * System.Math.PI / 360) * position.z;
+			float h = (float)System.Math.Tan(fieldOfView * System.Math.PI / 360) * position.z;
 			Vector3 local = new Vector3((position.x * 2 - 1) * h * aspect, (position.y * 2 - 1) * h, position.z);
 			return transform.position + transform.rotation * local;
 		}

@@ -50,7 +50,6 @@ namespace UnityEngine
 
 	public struct Touch
 	{
-		public int fingerId;
 		public TouchPhase phase;
 		public Vector2 position;
 		public Vector2 deltaPosition;
@@ -106,7 +105,6 @@ namespace UnityEngine
 
 	public static class Debug
 	{
-		public static void Log(object message) { Host.log.Add(message.ToString()); }
 		public static void LogError(object message) { Host.log.Add("Error: " + message); }
 		public static void LogException(Exception exception) { Host.log.Add("Exception: " + exception); }
 	}
