@@ -33,14 +33,14 @@ public class FlightTests : Scene
 		Assert.Equal("-87.6298°", info.longitudeText.text);
 		Assert.Equal("15950 ft", info.altitudeText.text);
 		Assert.Equal("100 mph", info.planeSpeedText.text);
-		foreach (string text in new[] { "5280 m", "1584 yd", "63360 in", "1 mi", "15950 ft" })
+		foreach (string text in new[] { "5280 m", "5774.26 yd", "207874.13 in", "3.28 mi", "15950 ft" })
 		{
 			Host.Tap(alt.gameObject);
 			Host.Run(0.15f);
 			Assert.Equal(text, info.altitudeText.text);
 			Assert.Equal(1, Array.FindAll(new[] { info.alt_ft, info.alt_m, info.alt_yd, info.alt_in, info.alt_mi }, f => f).Length);
 		}
-		foreach (string text in new[] { "160.93 km/h", "146.67 ft/s", "68.18 m/s", "100 mph" })
+		foreach (string text in new[] { "160.93 km/h", "146.67 ft/s", "44.7 m/s", "100 mph" })
 		{
 			Host.Tap(speed.gameObject);
 			Host.Run(0.15f);

@@ -265,6 +265,7 @@ public class HangarTests : Scene
 		rotationSame same = Add<rotationSame>();
 		wingShake wing = Add<wingShake>();
 		wing.wingScr = Add<wingShake>();
+		wing.wingScr.wingScr = wing;
 		Host.Run(1f);
 		Assert.Equal(30f, display.transform.localEulerAngles.y, 2);
 		Assert.Equal(600f % 360, prop.transform.localEulerAngles.y, 2);

@@ -157,9 +157,9 @@ public class WorldTests : Scene
 		jump.enabled = false;
 		jump.latitudeText.text = "99";
 		jump.enabled = true;
-		Assert.Equal(99f, PlayerPrefs.GetFloat("logBookLat1"));
-		Assert.Equal(1f, PlayerPrefs.GetFloat("logBookLat2"));
-		Assert.Equal(9f, PlayerPrefs.GetFloat("logBookLat10"));
+		Assert.Equal(2f, PlayerPrefs.GetFloat("logBookLat1"));
+		Assert.Equal(10f, PlayerPrefs.GetFloat("logBookLat9"));
+		Assert.Equal(99f, PlayerPrefs.GetFloat("logBookLat10"));
 		Assert.Equal(8, PlayerPrefs.GetInt("globalCoords"));
 		Assert.Equal(2, Host.levelsAsked.Count);
 		foreach (string bad in new[] { "", "north" })
@@ -257,6 +257,7 @@ public class WorldTests : Scene
 			c.GetType().GetField("typeScr").SetValue(c, c.gameObject.AddComponent<Typewriter>());
 			Wire(c);
 		}
+		name.flightNameText = name.GetComponent<TextMesh>();
 		Host.Run(1f);
 		Assert.Equal("Paris", name.GetComponent<TextMesh>().text);
 		Assert.Equal("48.8566°", lat.GetComponent<TextMesh>().text);
@@ -269,6 +270,8 @@ public class WorldTests : Scene
 		Host.Frame(0.02f);
 		Type(Host.keyboard.text);
 		Assert.Equal("A very long fli", PlayerPrefs.GetString("savedFlight3"));
+		Host.Run(0.5f);
+		Assert.Equal("A very long fli", name.flightNameText.text);
 		Host.Tap(lat.gameObject);
 		Host.keyboard.text = "-22.906847";
 		Host.Frame(0.02f);
@@ -484,9 +487,9 @@ public class WorldTests : Scene
 		changeTheme theme = Wire(Add<changeTheme>("themeOG"));
 		Host.Frame(0.02f);
 		Assert.Same(theme.og_tex7, theme.tex7.mainTexture);
-		var steps = new[] { ("themeSnow", theme.whiteIcon, theme.snow_buildings, theme.snow_treetops), ("themeScifi", theme.blueIcon, theme.scifi_buildings, theme.scifi_treetops),
-			("themeMe", theme.redIcon, theme.me_buildings, theme.me_treetops), ("themeOG", theme.greyIcon, theme.og_buildings, theme.og_treetops) };
-		foreach (var (tag, icon, buildings, treetops) in steps)
+		var steps = new[] { ("themeSnow", theme.whiteIcon, theme.snow_buildings, theme.snow_rails), ("themeScifi", theme.blueIcon, theme.scifi_buildings, theme.scifi_rails),
+			("themeMe", theme.redIcon, theme.me_buildings, theme.me_rails), ("themeOG", theme.greyIcon, theme.og_buildings, theme.og_rails) };
+		foreach (var (tag, icon, buildings, rails) in steps)
 		{
 			Host.Tap(theme.gameObject);
 			Host.Run(0.15f);
@@ -494,7 +497,7 @@ public class WorldTests : Scene
 			Assert.Single(new[] { theme.greyIcon, theme.whiteIcon, theme.blueIcon, theme.redIcon }, i => i.activeSelf);
 			Assert.True(icon.activeSelf);
 			Assert.Same(buildings, theme.buildings.mainTexture);
-			Assert.Same(treetops, theme.treetops.mainTexture);
+			Assert.Same(rails, theme.rails.mainTexture);
 		}
 	}
 
@@ -561,29 +564,37 @@ public class WorldTests : Scene
 		}
 	}
 
-	// 100 mph is 1.4667 * 100 / 5280 miles a tick; the records keep the highest speed and altitude.
+	// A stats panel of either kind on a steady throttle and a HUD, typing into its own label.
+	static T Stats<T>(float speed) where T : Component, new()
+	{
+		T stats = Add<T>();
+		throttleControl throttle = Add<throttleControl>();
+		throttle.enabled = false;
+		throttle.speed = speed;
+		planeInfo info = Add<planeInfo>();
+		info.enabled = false;
+		info.altitude = 500;
+		GameObject typing = new GameObject("typing");
+		typing.AddComponent<TextMesh>();
+		typeof(T).GetField("throttleScr").SetValue(stats, throttle);
+		typeof(T).GetField("planeScr").SetValue(stats, info);
+		typeof(T).GetField("distanceType").SetValue(stats, typing.AddComponent<Typewriter>());
+		return Wire(stats);
+	}
+
+	// A pass of 1.1 s at 100 mph adds 1.4667 * 100 * 1.1 / 5280 miles; the records keep the highest
+	// speed and altitude.
 	[Fact]
 	public void StatsAddTheDistanceFlownAndKeepTheRecords()
 	{
-		statsMenu stats = Add<statsMenu>();
-		statsMenuWorld world = Add<statsMenuWorld>();
-		stats.throttleScr = world.throttleScr = Add<throttleControl>();
-		stats.throttleScr.enabled = false;
-		stats.throttleScr.speed = 100;
-		stats.planeScr = world.planeScr = Add<planeInfo>();
-		stats.planeScr.enabled = false;
-		stats.planeScr.altitude = 500;
-		foreach (Component c in new Component[] { stats, world })
-		{
-			GameObject typing = new GameObject("typing");
-			typing.AddComponent<TextMesh>();
-			c.GetType().GetField("distanceType").SetValue(c, typing.AddComponent<Typewriter>());
-			Wire(c);
-		}
+		statsMenu stats = Stats<statsMenu>(100);
+		statsMenuWorld world = Stats<statsMenuWorld>(100);
+		world.throttleScr = stats.throttleScr;
+		world.planeScr = stats.planeScr;
 		PlayerPrefs.SetFloat("distanceFlownTotal", 1);
 		Host.Run(1.05f);
-		Assert.Equal(1.028f, PlayerPrefs.GetFloat("distanceFlownTotal"));
-		Assert.Equal("1.028 miles", stats.distanceFlownText.text);
+		Assert.Equal(1.031f, PlayerPrefs.GetFloat("distanceFlownTotal"));
+		Assert.Equal("1.031 miles", stats.distanceFlownText.text);
 		Host.Run(0.1f);
 		Assert.Equal(100f, PlayerPrefs.GetFloat("maxSpeed"));
 		Assert.Equal(1610f, PlayerPrefs.GetFloat("maxAlt"));
@@ -597,8 +608,22 @@ public class WorldTests : Scene
 		Assert.Equal(100f, PlayerPrefs.GetFloat("maxSpeed"));
 		Assert.Equal(1610f, PlayerPrefs.GetFloat("maxAlt"));
 		Host.Run(2f);
-		Assert.Equal("1.0559 miles", world.distanceType.initialText);
-		Assert.Equal("1.0559 miles", world.distanceType.GetComponent<TextMesh>().text);
+		Assert.Equal("1.0891 miles", world.distanceType.initialText);
+		Assert.Equal("1.0891 miles", world.distanceType.GetComponent<TextMesh>().text);
+	}
+
+	// Each pass adds the distance of the whole pass, however long it takes: 31 s at 200 mph is
+	// 1.72 miles.
+	[Fact]
+	public void StatsCountTheWholeTimeFlown()
+	{
+		Stats<statsMenu>(200);
+		Host.Run(31f);
+		Assert.InRange(PlayerPrefs.GetFloat("distanceFlownTotal"), 1.636f, 1.809f);
+		Host.Clear();
+		Stats<statsMenuWorld>(200);
+		Host.Run(31f);
+		Assert.InRange(PlayerPrefs.GetFloat("distanceFlownTotal"), 1.636f, 1.809f);
 	}
 
 	[Fact]

@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Types initialText letter by letter into the TextMesh on this object, and starts again whenever
-/// initialText changes.
+/// Types initialText letter by letter into the TextMesh on this object, then leaves the text alone
+/// until initialText changes, and starts again.
 /// </summary>
 public class Typewriter : MonoBehaviour {
 
@@ -11,15 +11,19 @@ public class Typewriter : MonoBehaviour {
 
 	private string typing;
 	private float t;
+	private bool typed;
 
 	void Update () {
-		TextMesh textMesh = GetComponent<TextMesh>();
 		if (typing != initialText) {
 			typing = initialText;
 			t = 0;
+			typed = false;
+		} else if (typed) {
+			return;
 		}
 		t += Time.deltaTime;
 		int letters = Mathf.Clamp((int)(t / letterDelay), 0, typing.Length);
-		textMesh.text = typing.Substring(0, letters);
+		GetComponent<TextMesh>().text = typing.Substring(0, letters);
+		typed = letters == typing.Length;
 	}
 }

@@ -259,10 +259,9 @@ public class changeTheme : MonoBehaviour
         thisS.Play();
         yield return new WaitForSeconds(0.1f);
         this.gameObject.tag = "themeSnow";
-        // In this set rails is not reassigned, so rails keeps whichever texture the previous theme
-        // (scifi or me) applied.
         buildings.mainTexture = snow_buildings;
 		roads.mainTexture = snow_roads;
+		rails.mainTexture = snow_rails;
 		tex0.mainTexture = snow_tex0;
 		tex1.mainTexture = snow_tex1;
 		tex2.mainTexture = snow_tex2;

@@ -201,12 +201,11 @@ public class coordJump : MonoBehaviour {
 			StartCoroutine("h10");
 		}
 		
-		// With all ten flags set, the history shifts down one place. The oldest entry in slot 10
-		// is dropped and the new coordinate goes into slot 1.
+		// With all ten flags set, the history shifts up one place. The oldest entry in slot 1 is
+		// dropped and the new coordinate goes into slot 10.
 		if(PlayerPrefs.HasKey("logBookCoord10"))
 		{
-			// All ten pairs are read before any write, because writing slot 10 from 9, then 9 from
-			// 8, and so on would otherwise read values that were already overwritten.
+			// All ten pairs are read before any write, so no slot is read after it was overwritten.
 			float savedLatitude1a = PlayerPrefs.GetFloat("logBookLat1");
 			float savedLongitude1a = PlayerPrefs.GetFloat("logBookLong1");
 		
@@ -237,35 +236,35 @@ public class coordJump : MonoBehaviour {
 			float savedLatitude10a = PlayerPrefs.GetFloat("logBookLat10");
 			float savedLongitude10a = PlayerPrefs.GetFloat("logBookLong10");
 			
-			PlayerPrefs.SetFloat("logBookLat10", savedLatitude9a);
-			PlayerPrefs.SetFloat("logBookLong10", savedLongitude9a);
+			PlayerPrefs.SetFloat("logBookLat9", savedLatitude10a);
+			PlayerPrefs.SetFloat("logBookLong9", savedLongitude10a);
 			
-			PlayerPrefs.SetFloat("logBookLat9", savedLatitude8a);
-			PlayerPrefs.SetFloat("logBookLong9", savedLongitude8a);
+			PlayerPrefs.SetFloat("logBookLat8", savedLatitude9a);
+			PlayerPrefs.SetFloat("logBookLong8", savedLongitude9a);
 			
-			PlayerPrefs.SetFloat("logBookLat8", savedLatitude7a);
-			PlayerPrefs.SetFloat("logBookLong8", savedLongitude7a);
+			PlayerPrefs.SetFloat("logBookLat7", savedLatitude8a);
+			PlayerPrefs.SetFloat("logBookLong7", savedLongitude8a);
 			
-			PlayerPrefs.SetFloat("logBookLat7", savedLatitude6a);
-			PlayerPrefs.SetFloat("logBookLong7", savedLongitude6a);
+			PlayerPrefs.SetFloat("logBookLat6", savedLatitude7a);
+			PlayerPrefs.SetFloat("logBookLong6", savedLongitude7a);
 			
-			PlayerPrefs.SetFloat("logBookLat6", savedLatitude5a);
-			PlayerPrefs.SetFloat("logBookLong6", savedLongitude5a);
+			PlayerPrefs.SetFloat("logBookLat5", savedLatitude6a);
+			PlayerPrefs.SetFloat("logBookLong5", savedLongitude6a);
 			
-			PlayerPrefs.SetFloat("logBookLat5", savedLatitude4a);
-			PlayerPrefs.SetFloat("logBookLong5", savedLongitude4a);
+			PlayerPrefs.SetFloat("logBookLat4", savedLatitude5a);
+			PlayerPrefs.SetFloat("logBookLong4", savedLongitude5a);
 			
-			PlayerPrefs.SetFloat("logBookLat4", savedLatitude3a);
-			PlayerPrefs.SetFloat("logBookLong4", savedLongitude3a);
+			PlayerPrefs.SetFloat("logBookLat3", savedLatitude4a);
+			PlayerPrefs.SetFloat("logBookLong3", savedLongitude4a);
 			
-			PlayerPrefs.SetFloat("logBookLat3", savedLatitude2a);
-			PlayerPrefs.SetFloat("logBookLong3", savedLongitude2a);
+			PlayerPrefs.SetFloat("logBookLat2", savedLatitude3a);
+			PlayerPrefs.SetFloat("logBookLong2", savedLongitude3a);
 			
-			PlayerPrefs.SetFloat("logBookLat2", savedLatitude1a);
-			PlayerPrefs.SetFloat("logBookLong2", savedLongitude1a);
+			PlayerPrefs.SetFloat("logBookLat1", savedLatitude2a);
+			PlayerPrefs.SetFloat("logBookLong1", savedLongitude2a);
 			
-			PlayerPrefs.SetFloat("logBookLat1", latitude);
-			PlayerPrefs.SetFloat("logBookLong1", longitude);
+			PlayerPrefs.SetFloat("logBookLat10", latitude);
+			PlayerPrefs.SetFloat("logBookLong10", longitude);
 			
 			// Here the counter and reload happen at once, not after the delays the h coroutines
 			// use.

@@ -108,18 +108,17 @@ public class planeInfo : MonoBehaviour
 		}
 		if (alt_in) 
 		{
-			altitudeRounded = System.Math.Round ((double)altitude, 2) * 12;
+			altitudeRounded = System.Math.Round ((double)altitude * 39.3701, 2);
 			altitudeText.text = altitudeRounded.ToString () + " in";
 		}
 		if (alt_yd) 
 		{
-			altitudeRounded = System.Math.Round ((double)altitude, 2) * 0.3;
+			altitudeRounded = System.Math.Round ((double)altitude * 1.09361, 2);
 			altitudeText.text = altitudeRounded.ToString () + " yd";
 		}
 		if (alt_mi) 
 		{
-			// Divides by 5280 without converting from metres first, so 5280 reads as 1 mi.
-			altitudeRounded = (altitude / 5280);
+			altitudeRounded = (altitude / 1609.34);
 			double finalRound = System.Math.Round ((double)altitudeRounded, 2);
 			altitudeText.text = finalRound.ToString () + " mi";
 		}
@@ -158,7 +157,7 @@ public class planeInfo : MonoBehaviour
 
 		if (speed_mps) 
 		{
-			double speedMPSConversion = throttleScr.speed * 0.681818;
+			double speedMPSConversion = throttleScr.speed * 0.44704;
 			double speedMPS = System.Math.Round ((double)speedMPSConversion, 2);
 			planeSpeedText.text = speedMPS.ToString () + " m/s";
 		}

@@ -40,10 +40,10 @@ public class statsMenu : MonoBehaviour
 			yield return new WaitForSeconds (1f);
 
 			distanceFlownPref = PlayerPrefs.GetFloat ("distanceFlownTotal");
-			// 1.4667 converts mph to feet per second, and dividing by 5280 gives miles per second;
-			// at 100 mph that adds 146.67 / 5280 ≈ 0.0278 miles.
+			// 1.4667 converts mph to feet per second; a pass takes 1.1 s, and dividing by 5280 gives
+			// miles: at 100 mph that adds 161.34 / 5280 ≈ 0.0306 miles.
 			miles = 1.4667f * throttleScr.speed;
-			distanceFlown = miles / 5280;
+			distanceFlown = miles * 1.1f / 5280;
 			distanceFlownPref = distanceFlownPref + distanceFlown;
 			// The total is rounded to 3 decimals before saving, so the stored value carries the
 			// rounding.

@@ -34,13 +34,12 @@ public class statsMenuWorld : MonoBehaviour
 	{
 		while (true) 
 		{
-			// Each pass adds one second's worth of distance at the current speed, as in statsMenu,
-			// although the loop waits more than a second between passes.
+			// Each pass adds the distance of the whole pass, 3.1 s, at the current speed.
 			yield return new WaitForSeconds (3f);
 
 			distanceFlownPref = PlayerPrefs.GetFloat ("distanceFlownTotal");
 			miles = 1.4667f * throttleScr.speed;
-			distanceFlown = miles / 5280;
+			distanceFlown = miles * 3.1f / 5280;
 			distanceFlownPref = distanceFlownPref + distanceFlown;
 			double xRounded = System.Math.Round(distanceFlownPref, 4);
 			// The unrounded total is saved here; only the Typewriter text uses the 4-decimal
