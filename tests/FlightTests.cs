@@ -31,9 +31,9 @@ public class FlightTests : Scene
 		Assert.True(info.mediumPlane.activeSelf);
 		Assert.Equal("41.8781°", info.latitudeText.text);
 		Assert.Equal("-87.6298°", info.longitudeText.text);
-		Assert.Equal("15950 ft", info.altitudeText.text);
+		Assert.Equal("17322.84 ft", info.altitudeText.text);
 		Assert.Equal("100 mph", info.planeSpeedText.text);
-		foreach (string text in new[] { "5280 m", "5774.26 yd", "207874.13 in", "3.28 mi", "15950 ft" })
+		foreach (string text in new[] { "5280 m", "5774.26 yd", "207874.13 in", "3.28 mi", "17322.84 ft" })
 		{
 			Host.Tap(alt.gameObject);
 			Host.Run(0.15f);
@@ -239,7 +239,7 @@ public class FlightTests : Scene
 		cancel.miniMapCa = map.miniMapCancel;
 		cancel.rend = rend;
 		cancel.riverScr = Add<RiverRefraction>();
-		cancel.riverScr.enabled = false;
+		cancel.riverScr.renderers = new Renderer[0];
 		RenderSettings.skybox = map.skyB;
 		Host.Frame(0.02f);
 		Host.Tap(map.gameObject);
@@ -254,6 +254,7 @@ public class FlightTests : Scene
 		Assert.Same(rend, map.mini.targetTexture);
 		Assert.True(Shown(map));
 		Assert.False(cancel.gameObject.activeSelf);
+		Assert.True(cancel.riverScr.enabled);
 		Host.Tap(map.gameObject);
 		Host.Run(0.15f);
 		Host.Key(KeyCode.Escape);
@@ -395,6 +396,7 @@ public class FlightTests : Scene
 		Assert.Equal(Math.Round(10 + 1000 / 6378137.0 * 180 / Math.PI, 6), reader.longtit);
 		Assert.Equal(150, height.heightAboveGround);
 		Obj(name: "ground").AddComponent<BoxCollider>().transform.position = new Vector3(0, 10, 0);
+		height.transform.rotation = Quaternion.Euler(0, 0, 60);
 		Host.Frame(0.02f);
 		Assert.Equal(89.5, height.altitude, 3);
 	}

@@ -48,6 +48,13 @@ public class HangarTests : Scene
 		Object.Instantiate(next.CessnaInfo, Vector3.zero, Quaternion.identity).name = "Cessna_Info";
 	}
 
+	// Each mover heads for one of its own two marks, once a step has set it.
+	void MoversHeadForTheirOwnMarks()
+	{
+		foreach (FieldInfo f in typeof(planeSwitchRunway).GetFields(Own))
+			if (f.GetValue(next) is moveTowards m) Assert.True(m.target.name == "target" || m.target == m.targetSwitch1 || m.target == m.targetSwitch2, f.Name);
+	}
+
 	[Fact]
 	public void NextWalksAllEightPlanesAndClosesTheLoop()
 	{
@@ -65,9 +72,11 @@ public class HangarTests : Scene
 			GameObject old = select.plane;
 			Host.Tap(next.gameObject);
 			Host.Run(0.5f);
+			MoversHeadForTheirOwnMarks();
 			Host.Tap(next.gameObject);
 			Host.Tap(back.gameObject);
 			Host.Run(0.6f);
+			MoversHeadForTheirOwnMarks();
 			Assert.Equal(planes[i] + "_Runway", select.plane.name);
 			Assert.Null(GameObject.Find(infos[i] + "_Info"));
 			Assert.NotNull(GameObject.Find(infos[i + 1] + "_Info"));
@@ -88,14 +97,22 @@ public class HangarTests : Scene
 		Host.Tap(next.gameObject);
 		Host.Run(1.2f);
 		GameObject medium = select.plane;
-		Host.Tap(next.gameObject);
-		Host.Run(1.2f);
-		Host.Tap(back.gameObject);
-		Host.Run(1.2f);
+		for (int i = 0; i < 2; i++)
+		{
+			Host.Tap(next.gameObject);
+			Host.Run(1.2f);
+		}
+		for (int i = 0; i < 2; i++)
+		{
+			Host.Tap(back.gameObject);
+			Host.Run(1.2f);
+			MoversHeadForTheirOwnMarks();
+		}
 		Assert.True(medium == null);
 		Assert.Equal("Medium Passenger Plane_Runway", select.plane.name);
 		Host.Tap(back.gameObject);
 		Host.Run(1.2f);
+		MoversHeadForTheirOwnMarks();
 		Assert.True(small == null);
 		Assert.Equal("Small Passenger Plane_Runway", select.plane.name);
 		Assert.Equal("Cessna", back.tag);

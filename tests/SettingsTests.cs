@@ -24,15 +24,15 @@ public class SettingsTests : Scene
 		Assert.Equal(Color.white, four.nug3.color);
 	}
 
-	// 1920x1080 is 16:9: 4:3 is pillarboxed, 18.5:9 letterboxed, 16:9 fills the screen.
+	// 1920x1080 is 16:9: 4:3 is pillarboxed, 18.5:9 letterboxed, 16:9 and unset prefs fill the screen.
 	[Fact]
 	public void CropsLetterboxOrPillarboxToTheSavedAspect()
 	{
-		foreach (var (w, h, rect) in new[] { (4f, 3f, new Rect(0.125f, 0, 0.75f, 1)), (18.5f, 9f, new Rect(0, 0.0676f, 1, 0.8649f)), (16f, 9f, new Rect(0, 0, 1, 1)) })
+		foreach (var (w, h, rect) in new[] { (4f, 3f, new Rect(0.125f, 0, 0.75f, 1)), (18.5f, 9f, new Rect(0, 0.0676f, 1, 0.8649f)), (16f, 9f, new Rect(0, 0, 1, 1)), (0f, 0f, new Rect(0, 0, 1, 1)) })
 		{
 			Host.Clear();
-			PlayerPrefs.SetFloat("aspectFloat1", w);
-			PlayerPrefs.SetFloat("aspectFloat2", h);
+			if (w > 0) PlayerPrefs.SetFloat("aspectFloat1", w);
+			if (h > 0) PlayerPrefs.SetFloat("aspectFloat2", h);
 			Camera[] cams = { Add<cameraCrop>().gameObject.AddComponent<Camera>(), Add<aspectRatio2>().gameObject.AddComponent<Camera>(), Wire(Add<aspectRatio>()).gameObject.AddComponent<Camera>() };
 			Host.Frame(0.02f);
 			foreach (Camera c in cams)

@@ -28,7 +28,6 @@ public class WorldTests : Scene
 		changeWater water = Wire(Add<changeWater>("waterOff"));
 		water.ToD.tag = "ToD_1600";
 		Transform terrain = new GameObject("Terrain").transform;
-		terrain.parent = water.wrldGO;
 		string[] tiles = { "terrain_253_1", "terrain_254_1", "terrain_255_1", "terrain_100_1" };
 		foreach (string tile in tiles)
 		{
@@ -41,6 +40,10 @@ public class WorldTests : Scene
 		Host.Frame(0.02f);
 		Host.Tap(water.gameObject);
 		Host.Run(0.2f);
+		Assert.Equal("waterOn", water.tag);
+		// The world streams its terrain in after the tap; the next pass waters it.
+		terrain.parent = water.wrldGO;
+		Host.Run(4.1f);
 		Assert.Same(water.waterM, terrain.GetChild(0).GetComponent<Renderer>().material);
 		Assert.Same(water.waterM, terrain.GetChild(2).GetComponent<Renderer>().material);
 		Assert.Same(water.heavyM, terrain.GetChild(3).GetComponent<Renderer>().material);
@@ -169,6 +172,7 @@ public class WorldTests : Scene
 			jump.latitudeText.text = bad;
 			jump.enabled = true;
 			Assert.Empty(Host.prefs);
+			Assert.False(jump.enabled);
 		}
 	}
 
@@ -258,10 +262,14 @@ public class WorldTests : Scene
 			Wire(c);
 		}
 		name.flightNameText = name.GetComponent<TextMesh>();
+		lon.flightLongText = lon.GetComponent<TextMesh>();
 		Host.Run(1f);
 		Assert.Equal("Paris", name.GetComponent<TextMesh>().text);
 		Assert.Equal("48.8566°", lat.GetComponent<TextMesh>().text);
 		Assert.Equal("0°", lon.GetComponent<TextMesh>().text);
+		Host.Tap(lon.gameObject);
+		Type(Host.keyboard.text);
+		Assert.True(PlayerPrefs.HasKey("savedLong3"));
 		Host.Tap(name.gameObject);
 		Type("Rio", cancel: true);
 		Assert.Equal("Paris", PlayerPrefs.GetString("savedFlight3"));

@@ -62,7 +62,7 @@ public class RiverRefraction : MonoBehaviour
 			tex.Resize(Screen.width / quality, Screen.height / quality, TextureFormat.ARGB32, false);
 			tex.ReadPixels(new Rect(0, 0, (float)((int)(Mathf.Floor((Screen.width/quality)))), (float)((int)(Mathf.Floor((Screen.height/quality))))), 0, 0);
 			tex.Apply();
-			for (var a = 0; a < Extensions.get_length((Array)(renderers)); a++) renderers[a].sharedMaterial.SetTexture("_RefractTex", tex);
+			for (var a = 0; a < Extensions.get_length((Array)(renderers)); a++) if (renderers[a] != null) renderers[a].sharedMaterial.SetTexture("_RefractTex", tex);
 		}
 	}
 

@@ -12,8 +12,8 @@ public class aspectRatio : MonoBehaviour
 
     void Start ()
     {
-      firstVal = PlayerPrefs.GetFloat("aspectFloat1");
-      secondVal = PlayerPrefs.GetFloat("aspectFloat2");
+      firstVal = PlayerPrefs.GetFloat("aspectFloat1", 16f);
+      secondVal = PlayerPrefs.GetFloat("aspectFloat2", 9f);
 
       // Exact float compares hold because the stored values are the literals aspectSelect writes.
       if (firstVal == 4f && secondVal == 3f) {fourText.color = Color.green;}

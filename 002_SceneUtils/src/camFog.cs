@@ -7,15 +7,15 @@ public class camFog : MonoBehaviour {
 	public bool revertFogState;
 
 	/// <summary>
-	/// Fog is turned off while this camera renders and restored afterwards, but only while the
-	/// component is enabled.
+	/// Fog is turned off while this camera renders and restored to its earlier state afterwards.
 	/// </summary>
 	void OnPreRender () {
+		revertFogState = RenderSettings.fog;
 		RenderSettings.fog = !enabled;
 	}
 
 	void OnPostRender () {
-		RenderSettings.fog = enabled;
+		RenderSettings.fog = revertFogState;
 	}
 
 

@@ -19,9 +19,8 @@ public class cameraCrop : MonoBehaviour
 
     public void UpdateCrop()
     {
-        // Missing prefs read as 0, so an unset pair gives 0/0 = NaN and a zero height gives
-        // infinity; neither is guarded here.
-        targetAspect = new Vector2(PlayerPrefs.GetFloat("aspectFloat1"), PlayerPrefs.GetFloat("aspectFloat2"));
+        // Missing prefs read as 16:9, the ratio beginningPref seeds on most devices.
+        targetAspect = new Vector2(PlayerPrefs.GetFloat("aspectFloat1", 16f), PlayerPrefs.GetFloat("aspectFloat2", 9f));
 
         float screenRatio = (float)Screen.width / (float)Screen.height;
         float targetRatio = (float)targetAspect.x / (float)targetAspect.y;

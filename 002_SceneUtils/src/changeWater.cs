@@ -62,9 +62,10 @@ public class changeWater : MonoBehaviour
 while (checkr)
 {
         yield return new WaitForSeconds(0.1f);
-        // FindChild returns null when there is no Terrain child, and iterating null throws. This
-        // is possible before the world has streamed in.
+        // FindChild returns null before the world has streamed in; the tiles then wait for a later
+        // pass.
         wrldTerrain = wrldGO.transform.FindChild("Terrain");
+        if (wrldTerrain != null)
         foreach (Transform objT in wrldTerrain)
         {
             if (objT.name.Contains("terrain_253_") || objT.name.Contains("terrain_254_") || objT.name.Contains("terrain_255_"))

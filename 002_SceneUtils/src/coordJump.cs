@@ -75,10 +75,13 @@ public class coordJump : MonoBehaviour {
 		float currentLatitude = PlayerPrefs.GetFloat("jumpLat");
 		float currentLongitude = PlayerPrefs.GetFloat("jumpLong");
 		
-		// float.Parse throws on empty or non-numeric text and reads the decimal separator from the
-		// current culture.
-		latitude = float.Parse(latitudeText.text);
-		longitude = float.Parse(longitudeText.text);
+		// The decimal separator is the current culture's, as the shown coordinates are written.
+		// Empty or non-numeric text stores nothing and turns this off, so the next tap can retry.
+		if(!float.TryParse(latitudeText.text, out latitude) || !float.TryParse(longitudeText.text, out longitude))
+		{
+			enabled = false;
+			return;
+		}
 		
 		// Persisted before the reload so the reloaded scene picks these up as the jump target in
 		// Awake.

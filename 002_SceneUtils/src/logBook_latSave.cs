@@ -49,10 +49,11 @@ public class logBook_latSave : MonoBehaviour {
 			}
 
 			if (flightLatKeyboard != null && flightLatKeyboard.done) {
-				// float.Parse throws on empty or non-numeric input, and then nothing is saved and
-				// the keyboard stays open.
-				prefFloat = float.Parse (flightLatText.text);
-				PlayerPrefs.SetFloat (prefName, prefFloat);
+				// The degree sign that the label shows is dropped; empty or non-numeric input saves
+				// nothing.
+				if (float.TryParse (flightLatText.text.TrimEnd ('°'), out prefFloat)) {
+					PlayerPrefs.SetFloat (prefName, prefFloat);
+				}
 				flightLatKeyboard = null;
 			}
 

@@ -50,10 +50,11 @@ public class logBook_longSave : MonoBehaviour {
 			}
 
 			if (flightLongKeyboard != null && flightLongKeyboard.done) {
-				// float.Parse throws on empty or non-numeric input, and then nothing is saved and
-				// the keyboard stays open.
-				prefFloat = float.Parse (flightLongText.text);
-				PlayerPrefs.SetFloat (prefName, prefFloat);
+				// The degree sign that the label shows is dropped; empty or non-numeric input saves
+				// nothing.
+				if (float.TryParse (flightLongText.text.TrimEnd ('°'), out prefFloat)) {
+					PlayerPrefs.SetFloat (prefName, prefFloat);
+				}
 				flightLongKeyboard = null;
 			}
 

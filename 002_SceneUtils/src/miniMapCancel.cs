@@ -121,13 +121,13 @@ public class miniMapCancel : MonoBehaviour
 			{
 				buildingM.SetColor ("_Color", new Color32 (101, 90, 0, 255));
 			}
-			// The two checks run in sequence, but kushnug leaves riverScr enabled only after its
-			// wait, so only one coroutine starts per tap.
+			// kushnug disables riverScr before its wait, so the second check is an else and only
+			// one coroutine starts per tap.
 			if (riverScr.enabled == true) 
 			{
 				StartCoroutine("kushnug");
 			}
-			if (riverScr.enabled == false) 
+			else if (riverScr.enabled == false) 
 			{
 				StartCoroutine("kushnug2");
 			}

@@ -39,9 +39,9 @@ public class planeHeight : MonoBehaviour
 		// Fallback that uses the "Terrain" object's y; a raycast hit below replaces it.
 		heightAboveGround = transform.position.y - terrain.transform.position.y;
 
-		// The ray follows the object's own down direction, so a banked plane measures along its
-		// tilt.
-		if (Physics.Raycast (transform.position, transform.TransformDirection (Vector3.down), out hit, Mathf.Infinity))
+		// The ray points straight down whatever the plane's attitude, so banking or rolling does not
+		// lengthen it.
+		if (Physics.Raycast (transform.position, Vector3.down, out hit, Mathf.Infinity))
 		{
 			heightAboveGround = hit.distance;
 			altitude = heightAboveGround;

@@ -97,8 +97,7 @@ public class planeInfo : MonoBehaviour
 
 		if (alt_ft) 
 		{
-			// Not a plain unit conversion: 10 m shows as 10 × 3 + 110 = 140 ft.
-			altitudeRounded = System.Math.Round ((double)altitude, 2) * 3 + 110;
+			altitudeRounded = System.Math.Round ((double)altitude * 3.28084, 2);
 			altitudeText.text = altitudeRounded.ToString () + " ft";
 		}
 		if (alt_m) 

@@ -242,7 +242,7 @@ public class planeSwitchRunway : MonoBehaviour {
 
 
 		largePassengerPlane_MT_NB.target = largePassengerPlane_MT_NB.targetSwitch2;
-		smallPassengerPlane_MT_BB.target = largePassengerPlane_MT_BB.targetSwitch2;
+		smallPassengerPlane_MT_BB.target = smallPassengerPlane_MT_BB.targetSwitch2;
 		mediumPassengerPlane_MT_NB.target = mediumPassengerPlane_MT_NB.targetSwitch1;
 		MQ9Drone_MT_BB.target = MQ9Drone_MT_BB.targetSwitch1;
 
@@ -515,7 +515,7 @@ public class planeSwitchRunway : MonoBehaviour {
 		yield return new WaitForSeconds (0.1f);
 
 		boeingPassengerPlane_MT_BB.target = boeingPassengerPlane_MT_BB.targetSwitch1;
-		stealthBomberPlane_MT_NB.target = militaryTransportPlane_MT_NB.targetSwitch2;
+		stealthBomberPlane_MT_NB.target = stealthBomberPlane_MT_NB.targetSwitch2;
 		stealthJetPlane_MT_NB.target = stealthJetPlane_MT_NB.targetSwitch1;
 		militaryTransportPlane_MT_BB.target = militaryTransportPlane_MT_BB.targetSwitch2;
 
@@ -719,7 +719,7 @@ public class planeSwitchRunway : MonoBehaviour {
 
 		// The movers are retargeted before the short wait in this step.
 		MQ9Drone_MT_BB.target = MQ9Drone_MT_BB.targetSwitch2;
-		mediumPassengerPlane_MT_NB.target = stealthJetPlane_MT_NB.targetSwitch2;
+		mediumPassengerPlane_MT_NB.target = mediumPassengerPlane_MT_NB.targetSwitch2;
 		smallPassengerPlane_MT_BB.target = smallPassengerPlane_MT_BB.targetSwitch1;
 		largePassengerPlane_MT_NB.target = largePassengerPlane_MT_NB.targetSwitch1;
 
@@ -789,7 +789,7 @@ public class planeSwitchRunway : MonoBehaviour {
 		yield return new WaitForSeconds (0.1f);
 
 		boeingPassengerPlane_MT_NB.target = boeingPassengerPlane_MT_NB.targetSwitch1;
-		mediumPassengerPlane_MT_BB.target = stealthJetPlane_MT_BB.targetSwitch1;
+		mediumPassengerPlane_MT_BB.target = mediumPassengerPlane_MT_BB.targetSwitch1;
 		smallPassengerPlane_MT_BB.target = smallPassengerPlane_MT_BB.targetSwitch2;
 		largePassengerPlane_MT_NB.target = largePassengerPlane_MT_NB.targetSwitch2;
 
@@ -853,7 +853,7 @@ public class planeSwitchRunway : MonoBehaviour {
 		yield return new WaitForSeconds (0.1f);
 
 		boeingPassengerPlane_MT_NB.target = boeingPassengerPlane_MT_NB.targetSwitch2;
-		mediumPassengerPlane_MT_BB.target = stealthJetPlane_MT_BB.targetSwitch2;
+		mediumPassengerPlane_MT_BB.target = mediumPassengerPlane_MT_BB.targetSwitch2;
 		militaryTransportPlane_MT_NB.target = militaryTransportPlane_MT_NB.targetSwitch1;
 		largePassengerPlane_MT_BB.target = largePassengerPlane_MT_BB.targetSwitch1;
 

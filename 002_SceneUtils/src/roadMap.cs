@@ -100,16 +100,16 @@ public class roadMap : MonoBehaviour
 
     IEnumerator roadOn()
     {
-        // The shifting flag only takes effect after the first wait, so clicks within those 0.1 s
-        // can start a second run.
+        // The shifting flag is set before the first wait, so clicks within those 0.1 s don't
+        // start a second run.
         if (shifting == false)
         {
+            shifting = true;
+
             thisS.clip = effect1C;
             thisS.Play();//play roadOn sfx
 
             yield return new WaitForSeconds(.1f);
-
-            shifting = true;
 
             yellowColorChange = true;
             gameObject.tag = "roadOn";
@@ -134,12 +134,12 @@ public class roadMap : MonoBehaviour
     {
         if (shifting == false)
         {
+            shifting = true;
+
             thisS.clip = effect2C;
             thisS.Play();//play roadOff sfx
 
             yield return new WaitForSeconds(.1f);
-
-            shifting = true;
 
             blackColorChange = true;
             gameObject.tag = "roadOff";

@@ -62,6 +62,7 @@ public class timeChange : MonoBehaviour {
 		buildingM.SetColor("_EmissionColor", Color.black);
 		buildingM.SetColor("_Color", new Color32(182,182,182,255));
 		waterScr.waterM.SetColor("_MainCol",new Color32(7,11,24,255));
+		waterScr.waterM.SetColor("_FresnelColor",new Color32(53,53,53,255));
 	}
 	/// <summary>
 	/// Only one stage flag is true at a time while changing; t runs from 0 to 1 and is shared by
@@ -182,16 +183,16 @@ public class timeChange : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// The changing guard ignores clicks during a transition; the 0.1 s wait before it is set still
-	/// lets a double click start two runs.
+	/// The changing guard is set on the click, so further clicks are ignored until the transition
+	/// ends.
 	/// </summary>
 	IEnumerator ToD_0800 () {
 		if(!changing)
 		{
+		changing = true;
 		thisS.Play();
 		yield return new WaitForSeconds(0.1f);
 		morning = true;
-		changing = true;
 		this.gameObject.tag = "ToD_0800";
 		RenderSettings.skybox = ToD2400_0800;
 		// 2.2 s has to be at least duration so t reaches 1 before being reset; otherwise the blend
@@ -216,10 +217,10 @@ public class timeChange : MonoBehaviour {
 	IEnumerator ToD_1600 () {
 		if(!changing)
 		{
+		changing = true;
 		thisS.Play();
 		yield return new WaitForSeconds(0.1f);
 		afternoon = true;
-		changing = true;
 		this.gameObject.tag = "ToD_1600";
 		RenderSettings.skybox = ToD0800_1600;
 		yield return new WaitForSeconds(2.2f);
@@ -238,9 +239,9 @@ public class timeChange : MonoBehaviour {
 	IEnumerator ToD_2000 () {
 		if(!changing)
 		{
+		changing = true;
 		thisS.Play();
 		yield return new WaitForSeconds(0.1f);
-		changing = true;
 		dusk = true;
 		this.gameObject.tag = "ToD_2000";
 		RenderSettings.skybox = ToD1600_2000;
@@ -263,9 +264,9 @@ public class timeChange : MonoBehaviour {
 	IEnumerator ToD_2400 () {
 		if(!changing)
 		{
+		changing = true;
 		thisS.Play();
 		yield return new WaitForSeconds(0.1f);
-		changing = true;
 		night = true;
 		this.gameObject.tag = "ToD_2400";
 		RenderSettings.skybox = ToD2000_2400;
