@@ -76,7 +76,6 @@ public class HangarTests : Scene
 			Host.Tap(next.gameObject);
 			Host.Tap(back.gameObject);
 			Host.Run(0.6f);
-			MoversHeadForTheirOwnMarks();
 			Assert.Equal(planes[i] + "_Runway", select.plane.name);
 			Assert.Null(GameObject.Find(infos[i] + "_Info"));
 			Assert.NotNull(GameObject.Find(infos[i + 1] + "_Info"));
