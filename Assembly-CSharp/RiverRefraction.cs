@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class RiverRefraction : MonoBehaviour
@@ -8,7 +7,7 @@ public class RiverRefraction : MonoBehaviour
 	
 	public Texture2D tex;
 	public Texture2D fallback;
-	private Vector2 matrice;
+	private Vector2 offset;
 	[Range(1,8)]public int quality=1;
 	public float flowspeed;
 	public Renderer[] renderers;
@@ -19,7 +18,7 @@ public class RiverRefraction : MonoBehaviour
 
 	public virtual void Start() {
 		tex = new Texture2D(Screen.width, Screen.height, TextureFormat.RGB24, false);
-		matrice = new Vector2(0, 0);
+		offset = Vector2.zero;
 		// The refraction camera renders only when OnPreCull calls Render, so it stays disabled.
 		WaterCam = new GameObject("WaterCam");
 		WaterCam.AddComponent<Camera>().enabled = false;
@@ -29,16 +28,16 @@ public class RiverRefraction : MonoBehaviour
 	public virtual void Update() {
 		// Offsets grow every frame without wrapping; normals scroll opposite to the other two
 		// maps.
-		matrice.x += flowspeed / 100;
-		matrice.y -= flowspeed / 100;
-		for (var a = 0; a < Extensions.get_length((Array)(renderers)); a++)
+		offset.x += flowspeed / 100;
+		offset.y -= flowspeed / 100;
+		for (var a = 0; a < renderers.Length; a++)
 		{
 			if (renderers[a] != null)
 			{
 				this.enabled = true;
-				renderers[a].sharedMaterial.SetTextureOffset("_Normals", -matrice);
-				renderers[a].sharedMaterial.SetTextureOffset("_ReflectTex", matrice);
-				renderers[a].sharedMaterial.SetTextureOffset("_WaveMap", matrice);
+				renderers[a].sharedMaterial.SetTextureOffset("_Normals", -offset);
+				renderers[a].sharedMaterial.SetTextureOffset("_ReflectTex", offset);
+				renderers[a].sharedMaterial.SetTextureOffset("_WaveMap", offset);
 				// Rewritten each frame, so toggling refraction takes effect on the next Update.
 				if (refraction) renderers[a].sharedMaterial.SetTexture("_RefractTex", tex);
 				else renderers[a].sharedMaterial.SetTexture("_RefractTex",fallback);
@@ -55,14 +54,14 @@ public class RiverRefraction : MonoBehaviour
 			WaterCam.transform.rotation = this.transform.rotation;
 			// Viewport shrinks to 1/quality of the screen in each axis, so quality 2 renders into
 			// the lower-left quarter; the pixel read below must cover that same corner.
-			WaterCam.GetComponent<Camera>().rect = new Rect(0, 0, 1f / (float)(quality), 1f / (float)(quality));
+			WaterCam.GetComponent<Camera>().rect = new Rect(0, 0, 1f / quality, 1f / quality);
 			WaterCam.GetComponent<Camera>().Render();
 			// Integer division: at 1920x1080 and quality 3 the texture becomes 640x360, matching
 			// the viewport drawn above.
 			tex.Resize(Screen.width / quality, Screen.height / quality, TextureFormat.ARGB32, false);
-			tex.ReadPixels(new Rect(0, 0, (float)((int)(Mathf.Floor((Screen.width/quality)))), (float)((int)(Mathf.Floor((Screen.height/quality))))), 0, 0);
+			tex.ReadPixels(new Rect(0, 0, Screen.width / quality, Screen.height / quality), 0, 0);
 			tex.Apply();
-			for (var a = 0; a < Extensions.get_length((Array)(renderers)); a++) if (renderers[a] != null) renderers[a].sharedMaterial.SetTexture("_RefractTex", tex);
+			for (var a = 0; a < renderers.Length; a++) if (renderers[a] != null) renderers[a].sharedMaterial.SetTexture("_RefractTex", tex);
 		}
 	}
 
