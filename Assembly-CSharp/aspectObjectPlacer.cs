@@ -8,12 +8,12 @@ public class aspectObjectPlacer : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-    float mFloat = PlayerPrefs.GetFloat("aspectFloat1");
+    float aspect = PlayerPrefs.GetFloat("aspectFloat1");
     // Only 16 and 18.5 move obj. A 4:3 choice or an unset pref leaves it where it is.
-    if (mFloat == 16f) {
+    if (aspect == 16f) {
       obj.transform.position = aspect16.position;
     }
-    if (mFloat == 18.5f) {
+    if (aspect == 18.5f) {
       obj.transform.position = aspect18.position;
     }
   }

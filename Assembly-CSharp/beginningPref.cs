@@ -11,7 +11,7 @@ public class beginningPref : MonoBehaviour {
 	
 	public int pref;
 
-	private bool chekr;
+	private bool tallScreen;
 
 	private string modelName = string.Empty;
 	
@@ -91,14 +91,14 @@ public class beginningPref : MonoBehaviour {
 			// Device models matching these substrings get an 18.5:9 aspect ratio, and the match is
 			// case-sensitive, hence both cases are listed.
 			if (modelName.Contains("-G95") || modelName.Contains("-G89") || modelName.Contains("-N95") || modelName.Contains("-g95") || modelName.Contains("-g89") || modelName.Contains("-n95")) {
-				chekr = true;
+				tallScreen = true;
 				PlayerPrefs.SetFloat("aspectFloat1", 18.5f);
 				PlayerPrefs.SetFloat("aspectFloat2", 9f);
 			} 
 			
 			// Every other device falls back to 16:9, so aspectFloat1 and aspectFloat2 are always
 			// written on first launch.
-			if (!chekr) {
+			if (!tallScreen) {
 				PlayerPrefs.SetFloat("aspectFloat1", 16f);
 				PlayerPrefs.SetFloat("aspectFloat2", 9f);
 			}	

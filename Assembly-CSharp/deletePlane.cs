@@ -7,9 +7,9 @@ public class deletePlane : MonoBehaviour {
 	/// <summary>
 	/// Destroys the referenced object, which need not be the one carrying this script.
 	/// </summary>
-	void OnTriggerEnter(Collider kush)
+	void OnTriggerEnter(Collider other)
 	{
-		if(kush.gameObject.tag=="deletePlane"){
+		if(other.gameObject.tag=="deletePlane"){
 			Destroy (thisPlane);
 		}
 	}

@@ -11,9 +11,9 @@ public class flyBoxCollected : MonoBehaviour {
 	/// The per-item flag is set to 1 and the LATOTAL counter goes up on each trigger. Deactivating
 	/// nug is what usually keeps this to one count per pickup.
 	/// </summary>
-	void OnTriggerEnter(Collider kush)
+	void OnTriggerEnter(Collider other)
 	{
-		if(kush.gameObject.tag=="flyRing"){
+		if(other.gameObject.tag=="flyRing"){
 			
 			PlayerPrefs.SetInt (prefName, 1);
 			

@@ -11,9 +11,9 @@ public class flyRingCollected : MonoBehaviour {
 	/// Same as flyBoxCollected but counts into CHICAGOTOTAL. prefName and analyticName come from
 	/// the inspector.
 	/// </summary>
-	void OnTriggerEnter(Collider kush)
+	void OnTriggerEnter(Collider other)
 	{
-		if(kush.gameObject.tag=="flyRing"){
+		if(other.gameObject.tag=="flyRing"){
 			
 			PlayerPrefs.SetInt (prefName, 1);
 			

@@ -8,9 +8,9 @@ public class goldenGateCollected : MonoBehaviour {
 	/// <summary>
 	/// Sets a fixed flag and sends an analytics event, but adds to no city total.
 	/// </summary>
-	void OnTriggerEnter(Collider kush)
+	void OnTriggerEnter(Collider other)
 	{
-		if(kush.gameObject.tag=="flyRing"){
+		if(other.gameObject.tag=="flyRing"){
 			
 			PlayerPrefs.SetInt ("goldenGate", 1);
 			

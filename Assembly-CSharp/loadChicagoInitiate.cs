@@ -26,33 +26,33 @@ public class loadChicagoInitiate : MonoBehaviour {
 
 		if (plane.gameObject.name == "Medium Passenger Plane_Runway") {
 			// Only a stored value of exactly 1 counts as unlocked; a missing key reads as 0.
-			int playerRank = PlayerPrefs.GetInt ("c241_Unlocked");
-			if (playerRank == 1) {
+			int unlocked = PlayerPrefs.GetInt ("c241_Unlocked");
+			if (unlocked == 1) {
 				thisC.enabled = true;
 				thisSprite.color = blueC;
-			} else if (playerRank != 1) {
+			} else if (unlocked != 1) {
 				thisC.enabled = false;
 				thisSprite.color = greyC;
 			}
 		}
 
 		if (plane.gameObject.name == "Large Passenger Plane_Runway") {
-			int playerRank = PlayerPrefs.GetInt ("AN-24PB_Unlocked");
-			if (playerRank == 1) {
+			int unlocked = PlayerPrefs.GetInt ("AN-24PB_Unlocked");
+			if (unlocked == 1) {
 				thisC.enabled = true;
 				thisSprite.color = blueC;
-			} else if (playerRank != 1) {
+			} else if (unlocked != 1) {
 				thisC.enabled = false;
 				thisSprite.color = greyC;
 			}
 		}
 
 		if (plane.gameObject.name == "Boeing Passenger Plane_Runway") {
-			int playerRank = PlayerPrefs.GetInt ("Boeing747_Unlocked");
-			if (playerRank == 1) {
+			int unlocked = PlayerPrefs.GetInt ("Boeing747_Unlocked");
+			if (unlocked == 1) {
 				thisC.enabled = true;
 				thisSprite.color = blueC;
-			} else if (playerRank != 1) {
+			} else if (unlocked != 1) {
 				thisC.enabled = false;
 				thisSprite.color = greyC;
 			}
@@ -60,55 +60,55 @@ public class loadChicagoInitiate : MonoBehaviour {
 
 		// This block repeats the Boeing check above with the same key and result.
 		if (plane.gameObject.name == "Boeing Passenger Plane_Runway") {
-			int playerRank = PlayerPrefs.GetInt ("Boeing747_Unlocked");
-			if (playerRank == 1) {
+			int unlocked = PlayerPrefs.GetInt ("Boeing747_Unlocked");
+			if (unlocked == 1) {
 				thisC.enabled = true;
 				thisSprite.color = blueC;
-			} else if (playerRank != 1) {
+			} else if (unlocked != 1) {
 				thisC.enabled = false;
 				thisSprite.color = greyC;
 			}
 		}
 
 		if (plane.gameObject.name == "Military Transport Plane_Runway") {
-			int playerRank = PlayerPrefs.GetInt ("MilitaryTransportPlane_Unlocked");
-			if (playerRank == 1) {
+			int unlocked = PlayerPrefs.GetInt ("MilitaryTransportPlane_Unlocked");
+			if (unlocked == 1) {
 				thisC.enabled = true;
 				thisSprite.color = blueC;
-			} else if (playerRank != 1) {
+			} else if (unlocked != 1) {
 				thisC.enabled = false;
 				thisSprite.color = greyC;
 			}
 		}
 
 		if (plane.gameObject.name == "Stealth Jet_Runway") {
-			int playerRank = PlayerPrefs.GetInt ("StealthJet_Unlocked");
-			if (playerRank == 1) {
+			int unlocked = PlayerPrefs.GetInt ("StealthJet_Unlocked");
+			if (unlocked == 1) {
 				thisC.enabled = true;
 				thisSprite.color = blueC;
-			} else if (playerRank != 1) {
+			} else if (unlocked != 1) {
 				thisC.enabled = false;
 				thisSprite.color = greyC;
 			}
 		}
 
 		if (plane.gameObject.name == "Stealth Bomber_Runway") {
-			int playerRank = PlayerPrefs.GetInt ("StealthBomber_Unlocked");
-			if (playerRank == 1) {
+			int unlocked = PlayerPrefs.GetInt ("StealthBomber_Unlocked");
+			if (unlocked == 1) {
 				thisC.enabled = true;
 				thisSprite.color = blueC;
-			} else if (playerRank != 1) {
+			} else if (unlocked != 1) {
 				thisC.enabled = false;
 				thisSprite.color = greyC;
 			}
 		}
 
 		if (plane.gameObject.name == "MQ-9 Drone_Runway") {
-			int playerRank = PlayerPrefs.GetInt ("MQ9Drone_Unlocked");
-			if (playerRank == 1) {
+			int unlocked = PlayerPrefs.GetInt ("MQ9Drone_Unlocked");
+			if (unlocked == 1) {
 				thisC.enabled = true;
 				thisSprite.color = blueC;
-			} else if (playerRank != 1) {
+			} else if (unlocked != 1) {
 				thisC.enabled = false;
 				thisSprite.color = greyC;
 			}

@@ -10,8 +10,8 @@ public class londonBoatCollected : MonoBehaviour {
 	public GameObject nug;
 	public ringManager ringScr;
 
-	void OnTriggerEnter(Collider kush) {
-		if (kush.gameObject.tag == "flyRing") {
+	void OnTriggerEnter(Collider other) {
+		if (other.gameObject.tag == "flyRing") {
 			// The flag is a stored 1, written again on every later touch.
 			PlayerPrefs.SetInt ("londonBoat", 1);
 			Analytics.CustomEvent ("londonBoat Collected");

@@ -7,9 +7,9 @@ public class mtRushmoreCollected : MonoBehaviour
 {
 	public GameObject nug;
 
-	void OnTriggerEnter (Collider kush) 
+	void OnTriggerEnter (Collider other) 
 	{
-		if (kush.gameObject.tag == "flyRing") 
+		if (other.gameObject.tag == "flyRing") 
 		{
 			// The saved flag is 1 once collected and keeps that value across sessions.
 			PlayerPrefs.SetInt("mountRushmore",1);

@@ -11,11 +11,11 @@ public class planeLookTest : MonoBehaviour
 	{
 		if (this.gameObject.tag == "throttle") 
 		{
-			float oldx = Input.mousePosition.x;
-			float oldy = Input.mousePosition.y;
-			Vector3 temp = new Vector3 (oldx, oldy, 13);
-			transform.position = temp;
-			transform.position = Camera.main.ScreenToWorldPoint (temp);
+			float mouseX = Input.mousePosition.x;
+			float mouseY = Input.mousePosition.y;
+			Vector3 screenPoint = new Vector3 (mouseX, mouseY, 13);
+			transform.position = screenPoint;
+			transform.position = Camera.main.ScreenToWorldPoint (screenPoint);
 		}
 	}
 } 

@@ -7,9 +7,9 @@ using UnityEngine.Analytics;
 public class statueOfLibertyCollected : MonoBehaviour
 {
 	public GameObject nug;
-	void OnTriggerEnter (Collider kush)
+	void OnTriggerEnter (Collider other)
 	{
-		if(kush.gameObject.tag == "flyRing")
+		if(other.gameObject.tag == "flyRing")
 		{
 			PlayerPrefs.SetInt ("libertyStatue", 1);
 			Analytics.CustomEvent ("libertyStatue Collected");

@@ -78,10 +78,10 @@ public class timeChange : MonoBehaviour {
 				t += Time.deltaTime / duration;
 				ToD0800_1600.SetFloat("_Blend",  t);
 				float step = dlightRotation *  Time.deltaTime;
-				Quaternion curRotation = Quaternion.Euler(new Vector3(29.487f, 176.42f, -15.461f));
+				Quaternion targetRotation = Quaternion.Euler(new Vector3(29.487f, 176.42f, -15.461f));
 				// RotateTowards moves at most dlightRotation degrees per second, so the light may
 				// reach its target sooner or later than the colour blend finishes.
-				dlight.rotation = Quaternion.RotateTowards(dlight.rotation, curRotation, step);
+				dlight.rotation = Quaternion.RotateTowards(dlight.rotation, targetRotation, step);
 				buildingM.SetColor("_Color", Color.Lerp(new Color32(182,182,182,255), new Color32(137,137,137,255), t));
 				//Main menu buttons
 				morningIcon.color = Color32.Lerp(new Color32(255,255,255,255), new Color32(255,255,255,0), t);
@@ -100,8 +100,8 @@ public class timeChange : MonoBehaviour {
 				ToD1600_2000.SetFloat("_Blend",  t);
 
 				float step = dlightRotation *  Time.deltaTime;
-				Quaternion curRotation = Quaternion.Euler(new Vector3(4.965f, 87.162f, 1.925f));
-				dlight.rotation = Quaternion.RotateTowards(dlight.rotation, curRotation, step);
+				Quaternion targetRotation = Quaternion.Euler(new Vector3(4.965f, 87.162f, 1.925f));
+				dlight.rotation = Quaternion.RotateTowards(dlight.rotation, targetRotation, step);
 				RenderSettings.ambientLight= Color.Lerp(new Color(1, 1, 1), new Color(0.58f, 0.49f, 0.26f), t);
 				RenderSettings.fogColor = Color32.Lerp(new Color32(204,204,204,255), new Color32(58,43,15,255), t);
 				DL.color = Color32.Lerp(new Color32(255,255,255,255), new Color32(176,147,0,255), t);
@@ -121,8 +121,8 @@ public class timeChange : MonoBehaviour {
 				ToD2000_2400.SetFloat("_Blend",  t);
 				float step = dlightRotation *  Time.deltaTime;
 				// 542.362 is the same as 182.362 degrees; Euler wraps the angle.
-				Quaternion curRotation = Quaternion.Euler(new Vector3(10.118f, 542.362f, 1.565f));
-				dlight.rotation = Quaternion.RotateTowards(dlight.rotation, curRotation, step);
+				Quaternion targetRotation = Quaternion.Euler(new Vector3(10.118f, 542.362f, 1.565f));
+				dlight.rotation = Quaternion.RotateTowards(dlight.rotation, targetRotation, step);
 				RenderSettings.ambientLight= Color.Lerp(new Color(0.58f, 0.49f, 0.26f), new Color(0.25f, 0.25f, 0.25f), t);
 				RenderSettings.fogColor = Color32.Lerp(new Color32(58,43,15,255), new Color32(25,25,25,255), t);
 				DL.color = Color32.Lerp(new Color32(176,147,0,255), new Color32(255,255,255,255), t);
@@ -142,8 +142,8 @@ public class timeChange : MonoBehaviour {
 				t += Time.deltaTime / duration;
 				ToD2400_0800.SetFloat("_Blend",  t);
 				float step = dlightRotation *  Time.deltaTime;
-				Quaternion curRotation = Quaternion.Euler(new Vector3(13.53f, 269.257f, 1.251f));
-				dlight.rotation = Quaternion.RotateTowards(dlight.rotation, curRotation, step);
+				Quaternion targetRotation = Quaternion.Euler(new Vector3(13.53f, 269.257f, 1.251f));
+				dlight.rotation = Quaternion.RotateTowards(dlight.rotation, targetRotation, step);
 				
 				RenderSettings.ambientLight= Color.Lerp(new Color(0.25f, 0.25f, 0.25f), new Color(0.8f, 0.85f, 0.65f), t);
 				RenderSettings.fogColor = Color32.Lerp(new Color32(25,25,25,255), new Color32(221,234,255,255), t);

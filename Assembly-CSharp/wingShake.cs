@@ -18,10 +18,10 @@ public class wingShake : MonoBehaviour {
 			wingScr.randomizer = randomizer;
 			wingScr.WFS = WFS;
 			wingScr.wingSpeed = wingSpeed;
-			Vector3 myTransform = transform.eulerAngles;
-			myTransform.x= randomizer;
+			Vector3 angles = transform.eulerAngles;
+			angles.x= randomizer;
 			// The y and z LerpAngle calls always return 0, so those axes are reset.
-			Vector3 rot = new Vector3(Mathf.LerpAngle(transform.eulerAngles.x, myTransform.x, Time.deltaTime* 0.5f),Mathf.LerpAngle(0, 0, Time.deltaTime), Mathf.LerpAngle(0, 0, Time.deltaTime));
+			Vector3 rot = new Vector3(Mathf.LerpAngle(transform.eulerAngles.x, angles.x, Time.deltaTime* 0.5f),Mathf.LerpAngle(0, 0, Time.deltaTime), Mathf.LerpAngle(0, 0, Time.deltaTime));
 			transform.eulerAngles = rot;
 			StartCoroutine("shaker");
 
@@ -41,11 +41,11 @@ public class wingShake : MonoBehaviour {
 		}
 	}
 	void Update() {
-			Vector3 myTransform = transform.eulerAngles;
-			myTransform.x= Random.Range(-85f, -95f);
+			Vector3 angles = transform.eulerAngles;
+			angles.x= Random.Range(-85f, -95f);
 			// Moves toward a new random x every frame at a rate of wingSpeed times deltaTime,
 			// which gives the jitter.
-			Vector3 rot = new Vector3(Mathf.LerpAngle(transform.eulerAngles.x, myTransform.x, Time.deltaTime* wingSpeed),Mathf.LerpAngle(0, 0, Time.deltaTime), Mathf.LerpAngle(0, 0, Time.deltaTime));
+			Vector3 rot = new Vector3(Mathf.LerpAngle(transform.eulerAngles.x, angles.x, Time.deltaTime* wingSpeed),Mathf.LerpAngle(0, 0, Time.deltaTime), Mathf.LerpAngle(0, 0, Time.deltaTime));
 			transform.eulerAngles = rot;
 
 	}
