@@ -23,7 +23,7 @@ public class cameraCrop : MonoBehaviour
         targetAspect = new Vector2(PlayerPrefs.GetFloat("aspectFloat1", 16f), PlayerPrefs.GetFloat("aspectFloat2", 9f));
 
         float screenRatio = (float)Screen.width / (float)Screen.height;
-        float targetRatio = (float)targetAspect.x / (float)targetAspect.y;
+        float targetRatio = targetAspect.x / targetAspect.y;
 
         if (Mathf.Approximately(screenRatio, targetRatio))
         {

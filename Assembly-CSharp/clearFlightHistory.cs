@@ -8,13 +8,6 @@ public class clearFlightHistory : MonoBehaviour
 {
     public AudioSource thisS;
 
-    void Awake ()
-	{
-		// These locals are read and then discarded, so Awake has no effect.
-		float defaultLat = PlayerPrefs.GetFloat("jumpLat");
-		float defaultLong = PlayerPrefs.GetFloat("jumpLong");
-	}
-
     private void OnMouseDown()
     {
         if (this.gameObject.tag == "clearHistory")

@@ -27,54 +27,10 @@ public class coordJump : MonoBehaviour {
 		// The map starts at the jump target.
 		wrldScr.startLatitude = latitude;
 		wrldScr.startLongitude = longitude;
-		
-		int locationLog1 = PlayerPrefs.GetInt("logBookCoord1");
-		int locationLog2 = PlayerPrefs.GetInt("logBookCoord2");
-		int locationLog3 = PlayerPrefs.GetInt("logBookCoord3");
-		int locationLog4 = PlayerPrefs.GetInt("logBookCoord4");
-		int locationLog5 = PlayerPrefs.GetInt("logBookCoord5");
-		int locationLog6 = PlayerPrefs.GetInt("logBookCoord6");
-		int locationLog7 = PlayerPrefs.GetInt("logBookCoord7");
-		int locationLog8 = PlayerPrefs.GetInt("logBookCoord8");
-		int locationLog9 = PlayerPrefs.GetInt("logBookCoord9");
-		int locationLog10 = PlayerPrefs.GetInt("logBookCoord10");
-
-		float savedLatitude1 = PlayerPrefs.GetFloat("logBookLat1");
-		float savedLongitude1 = PlayerPrefs.GetFloat("logBookLong1");
-		
-		float savedLatitude2 = PlayerPrefs.GetFloat("logBookLat2");
-		float savedLongitude2 = PlayerPrefs.GetFloat("logBookLong2");
-		
-		float savedLatitude3 = PlayerPrefs.GetFloat("logBookLat3");
-		float savedLongitude3 = PlayerPrefs.GetFloat("logBookLong3");
-		
-		float savedLatitude4 = PlayerPrefs.GetFloat("logBookLat4");
-		float savedLongitude4 = PlayerPrefs.GetFloat("logBookLong4");
-		
-		float savedLatitude5 = PlayerPrefs.GetFloat("logBookLat5");
-		float savedLongitude5 = PlayerPrefs.GetFloat("logBookLong5");
-		
-		float savedLatitude6 = PlayerPrefs.GetFloat("logBookLat6");
-		float savedLongitude6 = PlayerPrefs.GetFloat("logBookLong6");
-		
-		float savedLatitude7 = PlayerPrefs.GetFloat("logBookLat7");
-		float savedLongitude7 = PlayerPrefs.GetFloat("logBookLong7");
-		
-		float savedLatitude8 = PlayerPrefs.GetFloat("logBookLat8");
-		float savedLongitude8 = PlayerPrefs.GetFloat("logBookLong8");
-		
-		float savedLatitude9 = PlayerPrefs.GetFloat("logBookLat9");
-		float savedLongitude9 = PlayerPrefs.GetFloat("logBookLong9");
-		
-		float savedLatitude10 = PlayerPrefs.GetFloat("logBookLat10");
-		float savedLongitude10 = PlayerPrefs.GetFloat("logBookLong10");
 	}
 	
 	void OnEnable()
 	{
-		float currentLatitude = PlayerPrefs.GetFloat("jumpLat");
-		float currentLongitude = PlayerPrefs.GetFloat("jumpLong");
-		
 		// The decimal separator is the current culture's, as the shown coordinates are written.
 		// Empty or non-numeric text stores nothing and turns this off, so the next tap can retry.
 		if(!float.TryParse(latitudeText.text, out latitude) || !float.TryParse(longitudeText.text, out longitude))
@@ -87,36 +43,6 @@ public class coordJump : MonoBehaviour {
 		// Awake.
 		PlayerPrefs.SetFloat("jumpLat", latitude);
 		PlayerPrefs.SetFloat("jumpLong", longitude);
-		
-		float savedLatitude1 = PlayerPrefs.GetFloat("logBookLat1");
-		float savedLongitude1 = PlayerPrefs.GetFloat("logBookLong1");
-		
-		float savedLatitude2 = PlayerPrefs.GetFloat("logBookLat2");
-		float savedLongitude2 = PlayerPrefs.GetFloat("logBookLong2");
-		
-		float savedLatitude3 = PlayerPrefs.GetFloat("logBookLat3");
-		float savedLongitude3 = PlayerPrefs.GetFloat("logBookLong3");
-		
-		float savedLatitude4 = PlayerPrefs.GetFloat("logBookLat4");
-		float savedLongitude4 = PlayerPrefs.GetFloat("logBookLong4");
-		
-		float savedLatitude5 = PlayerPrefs.GetFloat("logBookLat5");
-		float savedLongitude5 = PlayerPrefs.GetFloat("logBookLong5");
-		
-		float savedLatitude6 = PlayerPrefs.GetFloat("logBookLat6");
-		float savedLongitude6 = PlayerPrefs.GetFloat("logBookLong6");
-		
-		float savedLatitude7 = PlayerPrefs.GetFloat("logBookLat7");
-		float savedLongitude7 = PlayerPrefs.GetFloat("logBookLong7");
-		
-		float savedLatitude8 = PlayerPrefs.GetFloat("logBookLat8");
-		float savedLongitude8 = PlayerPrefs.GetFloat("logBookLong8");
-		
-		float savedLatitude9 = PlayerPrefs.GetFloat("logBookLat9");
-		float savedLongitude9 = PlayerPrefs.GetFloat("logBookLong9");
-		
-		float savedLatitude10 = PlayerPrefs.GetFloat("logBookLat10");
-		float savedLongitude10 = PlayerPrefs.GetFloat("logBookLong10");
 		
 		// Slot N takes the coordinate only when flags 1..N-1 exist and flag N does not. The
 		// coordinate is written now, but its flag only after the coroutine's first 0.25 s wait. If

@@ -16,17 +16,12 @@ public class coordJump_logBook : MonoBehaviour {
 	/// flightsPref is read once, so the increment below counts from the value at scene load.
 	/// </summary>
 	void Awake(){
-		float currentLatitude = PlayerPrefs.GetFloat("jumpLat");
-		float currentLongitude = PlayerPrefs.GetFloat("jumpLong");
 		flightsPref = PlayerPrefs.GetInt ("flights");
 	}	
 	
 	void OnMouseDown (){
 		
 		if (gameObject.tag == "coordJumpLogbook") {
-			float currentLatitude = PlayerPrefs.GetFloat("jumpLat");
-			float currentLongitude = PlayerPrefs.GetFloat("jumpLong");
-			
 			// The last character of each displayed value is dropped before parsing. Text of length
 			// 0 makes Substring throw, and the rest must parse as a float.
 			string shortLatitude = latitudeText.text.Substring(0, latitudeText.text.Length-1);

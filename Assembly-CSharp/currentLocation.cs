@@ -17,11 +17,9 @@ public class currentLocation : MonoBehaviour {
 		
 		if (gameObject.tag == "currentLocation") {
 			thisS.Play();
-			string latCurrent = latCoordsInfo.text;
-			latCurrent = latCoordsInfo.text.Substring(0, latCoordsInfo.text.Length-1);
+			string latCurrent = latCoordsInfo.text.Substring(0, latCoordsInfo.text.Length-1);
 			latCoords.text = latCurrent;
-			string longCurrent = longCoordsInfo.text;
-			longCurrent = longCoordsInfo.text.Substring(0, longCoordsInfo.text.Length-1);
+			string longCurrent = longCoordsInfo.text.Substring(0, longCoordsInfo.text.Length-1);
 			longCoords.text = longCurrent;
 			}
 				

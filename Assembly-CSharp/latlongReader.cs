@@ -30,12 +30,9 @@ public class latlongReader : MonoBehaviour {
 		Vector3 camPoint = new Vector3(0.5f, 0.5f, cam.nearClipPlane);
 		alt = wrldApi.CameraApi.ViewportToGeographicPoint(camPoint, cam);
 
-		// These locals shadow the t1 and t2 fields, which stay unset.
-		double t1 = alt.GetLatitude ();
-		// Rounded to 6 decimals, for example 41.87811234 becomes 41.878112.
-		lat = System.Math.Round(t1, 6);
-
-		double t2 = alt.GetLongitude ();
-		longtit = System.Math.Round (t2, 6);
+		// Rounded to 6 decimals, for example 41.87811234 becomes 41.878112. The t1 and t2 fields
+		// stay unset.
+		lat = System.Math.Round(alt.GetLatitude (), 6);
+		longtit = System.Math.Round (alt.GetLongitude (), 6);
 	}		
 }

@@ -54,7 +54,7 @@ public class logBook_flightSave : MonoBehaviour {
 			if (flightNameKeyboard != null && flightNameKeyboard.done) {
 				// The name is saved only on done; cancelling keeps the text on screen but leaves
 				// the stored name unchanged.
-				prefString = (flightNameText.text).ToString ();
+				prefString = flightNameText.text;
 				PlayerPrefs.SetString (prefName, prefString);
 				flightNameKeyboard = null;
 			}

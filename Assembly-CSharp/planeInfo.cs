@@ -97,38 +97,38 @@ public class planeInfo : MonoBehaviour
 
 		if (alt_ft) 
 		{
-			altitudeRounded = System.Math.Round ((double)altitude * 3.28084, 2);
+			altitudeRounded = System.Math.Round (altitude * 3.28084, 2);
 			altitudeText.text = altitudeRounded.ToString () + " ft";
 		}
 		if (alt_m) 
 		{
-			altitudeRounded = System.Math.Round ((double)altitude, 2);
+			altitudeRounded = System.Math.Round (altitude, 2);
 			altitudeText.text = altitudeRounded.ToString () + " m";
 		}
 		if (alt_in) 
 		{
-			altitudeRounded = System.Math.Round ((double)altitude * 39.3701, 2);
+			altitudeRounded = System.Math.Round (altitude * 39.3701, 2);
 			altitudeText.text = altitudeRounded.ToString () + " in";
 		}
 		if (alt_yd) 
 		{
-			altitudeRounded = System.Math.Round ((double)altitude * 1.09361, 2);
+			altitudeRounded = System.Math.Round (altitude * 1.09361, 2);
 			altitudeText.text = altitudeRounded.ToString () + " yd";
 		}
 		if (alt_mi) 
 		{
 			altitudeRounded = (altitude / 1609.34);
-			double finalRound = System.Math.Round ((double)altitudeRounded, 2);
+			double finalRound = System.Math.Round (altitudeRounded, 2);
 			altitudeText.text = finalRound.ToString () + " mi";
 		}
 
 		// Latitude and longitude are rounded to 4 decimal places, about 11 m of latitude.
 		latitude = alt.GetLatitude ();
 
-		latitudeRounded = System.Math.Round ((double)latitude, 4);
+		latitudeRounded = System.Math.Round (latitude, 4);
 		longitude = alt.GetLongitude ();
 
-		longitudeRounded = System.Math.Round ((double)longitude, 4);
+		longitudeRounded = System.Math.Round (longitude, 4);
 		latitudeText.text = latitudeRounded.ToString () + "°";
 		longitudeText.text = longitudeRounded.ToString () + "°";
 
@@ -136,28 +136,25 @@ public class planeInfo : MonoBehaviour
 		{
 			// throttleScr.speed is taken as mph; the other units are scaled from it, e.g. 100 mph
 			// is 160.93 km/h.
-			double speedMPH = System.Math.Round ((double)throttleScr.speed, 2);
+			double speedMPH = System.Math.Round (throttleScr.speed, 2);
 			planeSpeedText.text = speedMPH.ToString () + " mph";
 		}
 
 		if (speed_kph) 
 		{
-			double speedConversion = throttleScr.speed * 1.60934;
-			double speedKPH = System.Math.Round ((double)speedConversion, 2);
+			double speedKPH = System.Math.Round (throttleScr.speed * 1.60934, 2);
 			planeSpeedText.text = speedKPH.ToString () + " km/h";
 		}
 
 		if (speed_fps) 
 		{
-			double speedFPSConversion = throttleScr.speed * 1.4667;
-			double speedFPS = System.Math.Round ((double)speedFPSConversion, 2);
+			double speedFPS = System.Math.Round (throttleScr.speed * 1.4667, 2);
 			planeSpeedText.text = speedFPS.ToString () + " ft/s";
 		}
 
 		if (speed_mps) 
 		{
-			double speedMPSConversion = throttleScr.speed * 0.44704;
-			double speedMPS = System.Math.Round ((double)speedMPSConversion, 2);
+			double speedMPS = System.Math.Round (throttleScr.speed * 0.44704, 2);
 			planeSpeedText.text = speedMPS.ToString () + " m/s";
 		}
 

@@ -141,7 +141,7 @@ public class planeSwitchRunway : MonoBehaviour {
 		// same name. Otherwise Find calls would start returning either copy.
 		GameObject destroyPDummy = GameObject.Find ("Small Passenger Plane_Runway");
 		// If no earlier copy exists, nothing is destroyed and the step continues.
-		if ((bool)destroyPDummy) {
+		if (destroyPDummy) {
 			Destroy (destroyPDummy);
 		}
 
@@ -192,7 +192,7 @@ public class planeSwitchRunway : MonoBehaviour {
 
 		// The loader gets the fresh clone, not the prefab, so it acts on the plane actually on the
 		// runway.
-		planeScr.plane = (GameObject)planeDup;  
+		planeScr.plane = planeDup;  
 		//PLANE TRANSFORMATION
 
 		this.gameObject.GetComponent<SphereCollider> ().enabled = false;
@@ -236,7 +236,7 @@ public class planeSwitchRunway : MonoBehaviour {
 		thisSprite.color = Color.green;
 		// Removes the earlier medium copy by its spawn name before re-spawning it.
 		GameObject destroyPDummy = GameObject.Find ("Medium Passenger Plane_Runway");
-		if ((bool)destroyPDummy) {
+		if (destroyPDummy) {
 			Destroy (destroyPDummy);
 		}
 
@@ -272,7 +272,7 @@ public class planeSwitchRunway : MonoBehaviour {
 		planeDup.name = "Medium Passenger Plane_Runway";
 		planeInfoDup.name = "c241_Info";
 
-		planeScr.plane = (GameObject)planeDup;  
+		planeScr.plane = planeDup;  
 		//PLANE TRANSFORMATION
 
 		this.gameObject.GetComponent<SphereCollider> ().enabled = false;
@@ -307,7 +307,7 @@ public class planeSwitchRunway : MonoBehaviour {
 		nextS.Play ();
 		thisSprite.color = Color.green;
 		GameObject destroyPDummy = GameObject.Find ("Large Passenger Plane_Runway");
-		if ((bool)destroyPDummy) {
+		if (destroyPDummy) {
 			Destroy (destroyPDummy);
 		}
 
@@ -342,7 +342,7 @@ public class planeSwitchRunway : MonoBehaviour {
 		planeDup.name = "Large Passenger Plane_Runway";
 		planeInfoDup.name = "AN-24PB_Info"; 
 
-		planeScr.plane = (GameObject)planeDup;  
+		planeScr.plane = planeDup;  
 		//PLANE TRANSFORMATION
 
 		this.gameObject.GetComponent<SphereCollider> ().enabled = false;
@@ -376,7 +376,7 @@ public class planeSwitchRunway : MonoBehaviour {
 		nextS.Play ();
 		thisSprite.color = Color.green;
 		GameObject destroyPDummy = GameObject.Find ("Boeing Passenger Plane_Runway");
-		if ((bool)destroyPDummy) {
+		if (destroyPDummy) {
 			Destroy (destroyPDummy);
 		}
 
@@ -408,7 +408,7 @@ public class planeSwitchRunway : MonoBehaviour {
 		planeDup.name = "Boeing Passenger Plane_Runway";
 		planeInfoDup.name = "Boeing_Info";
 
-		planeScr.plane = (GameObject)planeDup;
+		planeScr.plane = planeDup;
 		//PLANE TRANSFORMATION
 
 		this.gameObject.GetComponent<SphereCollider> ().enabled = false;
@@ -442,7 +442,7 @@ public class planeSwitchRunway : MonoBehaviour {
 		nextS.Play ();
 		thisSprite.color = Color.green;
 		GameObject destroyPDummy = GameObject.Find ("Military Transport Plane_Runway");
-		if ((bool)destroyPDummy) {
+		if (destroyPDummy) {
 			Destroy (destroyPDummy);
 		}
 
@@ -474,7 +474,7 @@ public class planeSwitchRunway : MonoBehaviour {
 		planeDup.name = "Military Transport Plane_Runway";
 		planeInfoDup.name = "MilitaryTransport_Info"; 
 
-		planeScr.plane = (GameObject)planeDup;  
+		planeScr.plane = planeDup;  
 		//PLANE TRANSFORMATION
 
 		this.gameObject.GetComponent<SphereCollider> ().enabled = false;
@@ -508,7 +508,7 @@ public class planeSwitchRunway : MonoBehaviour {
 		nextS.Play ();
 		thisSprite.color = Color.green;
 		GameObject destroyPDummy = GameObject.Find ("Stealth Jet_Runway");
-		if ((bool)destroyPDummy) {
+		if (destroyPDummy) {
 			Destroy (destroyPDummy);
 		}
 
@@ -540,7 +540,7 @@ public class planeSwitchRunway : MonoBehaviour {
 		planeDup.name = "Stealth Jet_Runway";
 		planeInfoDup.name = "StealthJet_Info"; 
 
-		planeScr.plane = (GameObject)planeDup;  
+		planeScr.plane = planeDup;  
 		//PLANE TRANSFORMATION
 
 
@@ -575,7 +575,7 @@ public class planeSwitchRunway : MonoBehaviour {
 		nextS.Play ();
 		thisSprite.color = Color.green;
 		GameObject destroyPDummy = GameObject.Find ("Stealth Bomber_Runway");
-		if ((bool)destroyPDummy) {
+		if (destroyPDummy) {
 			Destroy (destroyPDummy);
 		}
 
@@ -607,7 +607,7 @@ public class planeSwitchRunway : MonoBehaviour {
 		planeDup.name = "Stealth Bomber_Runway";
 		planeInfoDup.name = "StealthBomber_Info"; 
 
-		planeScr.plane = (GameObject)planeDup;  
+		planeScr.plane = planeDup;  
 		//PLANE TRANSFORMATION
 
 
@@ -643,7 +643,7 @@ public class planeSwitchRunway : MonoBehaviour {
 		nextS.Play ();
 		thisSprite.color = Color.green;
 		GameObject destroyPDummy = GameObject.Find ("MQ-9 Drone_Runway");
-		if ((bool)destroyPDummy) {
+		if (destroyPDummy) {
 			Destroy (destroyPDummy);
 		}
 
@@ -677,7 +677,7 @@ public class planeSwitchRunway : MonoBehaviour {
 		planeDup.name = "MQ-9 Drone_Runway";
 		planeInfoDup.name = "MQ-9Reaper_Info"; 
 
-		planeScr.plane = (GameObject)planeDup;  
+		planeScr.plane = planeDup;  
 		//PLANE TRANSFORMATION
 
 		this.gameObject.GetComponent<SphereCollider> ().enabled = false;
@@ -712,7 +712,7 @@ public class planeSwitchRunway : MonoBehaviour {
 		backS.Play ();
 		thisSprite.color = Color.green;
 		GameObject destroyPDummy = GameObject.Find ("Small Passenger Plane_Runway");
-		if ((bool)destroyPDummy) {
+		if (destroyPDummy) {
 			Destroy (destroyPDummy);
 		}
 
@@ -749,7 +749,7 @@ public class planeSwitchRunway : MonoBehaviour {
 		planeDup.name = "Small Passenger Plane_Runway";
 		planeInfoDup.name = "Cessna_Info"; 
 
-		planeScr.plane = (GameObject)planeDup;  
+		planeScr.plane = planeDup;  
 		//PLANE TRANSFORMATION
 
 		this.gameObject.GetComponent<SphereCollider> ().enabled = false;
@@ -782,7 +782,7 @@ public class planeSwitchRunway : MonoBehaviour {
 		backS.Play ();
 		thisSprite.color = Color.green;
 		GameObject destroyPDummy = GameObject.Find ("Medium Passenger Plane_Runway");
-		if ((bool)destroyPDummy) {
+		if (destroyPDummy) {
 			Destroy (destroyPDummy);
 		}
 
@@ -814,7 +814,7 @@ public class planeSwitchRunway : MonoBehaviour {
 		planeDup.name = "Medium Passenger Plane_Runway";
 		planeInfoDup.name = "c241_Info"; 
 
-		planeScr.plane = (GameObject)planeDup;  
+		planeScr.plane = planeDup;  
 		//PLANE TRANSFORMATION
 		this.gameObject.GetComponent<SphereCollider> ().enabled = false;
 		nextButton.gameObject.GetComponent<SphereCollider> ().enabled = false;
@@ -846,7 +846,7 @@ public class planeSwitchRunway : MonoBehaviour {
 		backS.Play ();
 		thisSprite.color = Color.green;
 		GameObject destroyPDummy = GameObject.Find ("Large Passenger Plane_Runway");
-		if ((bool)destroyPDummy) {
+		if (destroyPDummy) {
 			Destroy (destroyPDummy);
 		}
 
@@ -878,7 +878,7 @@ public class planeSwitchRunway : MonoBehaviour {
 		planeDup.name = "Large Passenger Plane_Runway";
 		planeInfoDup.name = "AN-24PB_Info"; 
 
-		planeScr.plane = (GameObject)planeDup;  
+		planeScr.plane = planeDup;  
 		//PLANE TRANSFORMATION
 		this.gameObject.GetComponent<SphereCollider> ().enabled = false;
 		nextButton.gameObject.GetComponent<SphereCollider> ().enabled = false;
@@ -910,7 +910,7 @@ public class planeSwitchRunway : MonoBehaviour {
 		backS.Play ();
 		thisSprite.color = Color.green;
 		GameObject destroyPDummy = GameObject.Find ("Boeing Passenger Plane_Runway");
-		if ((bool)destroyPDummy) {
+		if (destroyPDummy) {
 			Destroy (destroyPDummy);
 		}
 
@@ -942,7 +942,7 @@ public class planeSwitchRunway : MonoBehaviour {
 		planeDup.name = "Boeing Passenger Plane_Runway";
 		planeInfoDup.name = "Boeing_Info";
 
-		planeScr.plane = (GameObject)planeDup;
+		planeScr.plane = planeDup;
 		//PLANE TRANSFORMATION
 		this.gameObject.GetComponent<SphereCollider> ().enabled = false;
 		nextButton.gameObject.GetComponent<SphereCollider> ().enabled = false;
@@ -974,7 +974,7 @@ public class planeSwitchRunway : MonoBehaviour {
 		backS.Play ();
 		thisSprite.color = Color.green;
 		GameObject destroyPDummy = GameObject.Find ("Military Transport Plane_Runway");
-		if ((bool)destroyPDummy) {
+		if (destroyPDummy) {
 			Destroy (destroyPDummy);
 		}
 
@@ -1007,7 +1007,7 @@ public class planeSwitchRunway : MonoBehaviour {
 		planeDup.name = "Military Transport Plane_Runway";
 		planeInfoDup.name = "MilitaryTransport_Info"; 
 
-		planeScr.plane = (GameObject)planeDup;  
+		planeScr.plane = planeDup;  
 		//PLANE TRANSFORMATION
 		this.gameObject.GetComponent<SphereCollider> ().enabled = false;
 		nextButton.gameObject.GetComponent<SphereCollider> ().enabled = false;
@@ -1039,7 +1039,7 @@ public class planeSwitchRunway : MonoBehaviour {
 		backS.Play ();
 		thisSprite.color = Color.green;
 		GameObject destroyPDummy = GameObject.Find ("Stealth Jet_Runway");
-		if ((bool)destroyPDummy) {
+		if (destroyPDummy) {
 			Destroy (destroyPDummy);
 		}
 
@@ -1071,7 +1071,7 @@ public class planeSwitchRunway : MonoBehaviour {
 		planeDup.name = "Stealth Jet_Runway";
 		planeInfoDup.name = "StealthJet_Info"; 
 
-		planeScr.plane = (GameObject)planeDup;  
+		planeScr.plane = planeDup;  
 		//PLANE TRANSFORMATION
 		this.gameObject.GetComponent<SphereCollider> ().enabled = false;
 		nextButton.gameObject.GetComponent<SphereCollider> ().enabled = false;
@@ -1103,7 +1103,7 @@ public class planeSwitchRunway : MonoBehaviour {
 		backS.Play ();
 		thisSprite.color = Color.green;
 		GameObject destroyPDummy = GameObject.Find ("Stealth Bomber_Runway");
-		if ((bool)destroyPDummy) {
+		if (destroyPDummy) {
 			Destroy (destroyPDummy);
 		}
 
@@ -1135,7 +1135,7 @@ public class planeSwitchRunway : MonoBehaviour {
 		planeDup.name = "Stealth Bomber_Runway";
 		planeInfoDup.name = "StealthBomber_Info"; 
 
-		planeScr.plane = (GameObject)planeDup;  
+		planeScr.plane = planeDup;  
 		//PLANE TRANSFORMATION
 		this.gameObject.GetComponent<SphereCollider> ().enabled = false;
 		nextButton.gameObject.GetComponent<SphereCollider> ().enabled = false;
@@ -1168,7 +1168,7 @@ public class planeSwitchRunway : MonoBehaviour {
 		backS.Play ();
 		thisSprite.color = Color.green;
 		GameObject destroyPDummy = GameObject.Find ("MQ-9 Drone_Runway");
-		if ((bool)destroyPDummy) {
+		if (destroyPDummy) {
 			Destroy (destroyPDummy);
 		}
 
@@ -1201,7 +1201,7 @@ public class planeSwitchRunway : MonoBehaviour {
 		planeDup.name = "MQ-9 Drone_Runway";
 		planeInfoDup.name = "MQ-9Reaper_Info"; 
 
-		planeScr.plane = (GameObject)planeDup;  
+		planeScr.plane = planeDup;  
 		//PLANE TRANSFORMATION
 		this.gameObject.GetComponent<SphereCollider> ().enabled = false;
 		nextButton.gameObject.GetComponent<SphereCollider> ().enabled = false;

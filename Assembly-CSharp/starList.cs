@@ -189,9 +189,6 @@ public class starList : MonoBehaviour
 	{
 		if(this.gameObject.tag == "starList")
 		{
-			float mousePos1X = Input.mousePosition.x;
-			float mousePos1Y = Input.mousePosition.y;
-
 			if(Input.touches.Length > 0) 
 			{
 				// Finger movement is scaled by scrollSpeed and frame time, so scroll speed is

@@ -28,7 +28,7 @@ public class statsGetter : MonoBehaviour
 		{
 			num2 = PlayerPrefs.GetFloat(numPrefName);
 			// rounder sets the decimal places, e.g. 12.3456 with rounder 2 shows "12.35".
-			float xRounded = (float)System.Math.Round((double)num2, rounder);
+			float xRounded = (float)System.Math.Round(num2, rounder);
 			typeScr.initialText = xRounded.ToString () + optionalDetails;
 		}
 	}

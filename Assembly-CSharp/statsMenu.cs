@@ -63,11 +63,9 @@ public class statsMenu : MonoBehaviour
 			yield return new WaitForSeconds (0.1f);
 
 			#region SPEED
-			float newSpeed = throttleScr.speed;
-			float newSpeedRound = (float)System.Math.Round (newSpeed, 2);
+			float newSpeedRound = (float)System.Math.Round (throttleScr.speed, 2);
 			maxSpeed = PlayerPrefs.GetFloat ("maxSpeed");
 
-			double newAlt = planeScr.altitude;
 			// Displayed altitude is the rounded altitude times 3 plus 110; an altitude of 10
 			// records as 140.
 			float newAltRound = (float)(System.Math.Round (planeScr.altitude, 2) * 3) + 110;

@@ -50,11 +50,9 @@ public class statsMenuWorld : MonoBehaviour
 			yield return new WaitForSeconds (0.1f);
 
 			#region SPEED
-			float newSpeed = throttleScr.speed;
-			float newSpeedRound = (float)System.Math.Round (newSpeed, 2);
+			float newSpeedRound = (float)System.Math.Round (throttleScr.speed, 2);
 			maxSpeed = PlayerPrefs.GetFloat ("maxSpeed");
 
-			double newAlt = planeScr.altitude;
 			// Same altitude scaling as statsMenu: rounded altitude times 3 plus 110.
 			float newAltRound = (float)(System.Math.Round (planeScr.altitude, 2) * 3) + 110;
 			maxAlt = PlayerPrefs.GetFloat ("maxAlt");

@@ -28,9 +28,6 @@ public class throttle : MonoBehaviour
 		if(this.gameObject.tag == "throttle")
 		{
 			flyScr.enabled = false;
-			float mousePos1X = Input.mousePosition.x;
-			float mousePos1Y = Input.mousePosition.y;
-			
 			if(Input.touches.Length > 0) 
 			{
 				// The fixed 0.1 scale with frame time keeps lever travel independent of frame
