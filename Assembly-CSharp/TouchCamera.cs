@@ -62,7 +62,7 @@ public class TouchCamera : MonoBehaviour
                 // The cross product over both lengths gives the sine of the turn angle. The clamp
                 // keeps rounding inside Asin's domain, and dividing by the radian-per-degree
                 // constant yields degrees.
-                transform.localRotation *= Quaternion.Euler(new Vector3(0, 0, Mathf.Asin(Mathf.Clamp((oldTouchVector.y * newTouchVector.x - oldTouchVector.x * newTouchVector.y) / oldTouchDistance / newTouchDistance, -1f, 1f)) / 0.0174532924f));
+                transform.localRotation *= Quaternion.Euler(new Vector3(0, 0, Mathf.Asin(Mathf.Clamp((oldTouchVector.y * newTouchVector.x - oldTouchVector.x * newTouchVector.y) / oldTouchDistance / newTouchDistance, -1f, 1f)) / Mathf.Deg2Rad));
                 // Fingers spreading apart shrink orthographicSize, which zooms in.
                 Camera.main.orthographicSize *= oldTouchDistance / newTouchDistance;
                 transform.position -= transform.TransformDirection((Vector3)((newTouchPositions[0] + newTouchPositions[1] - screen) * Camera.main.orthographicSize / screen.y));

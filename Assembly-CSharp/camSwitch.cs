@@ -842,7 +842,7 @@ public class camSwitch : MonoBehaviour
             flyPoint.transform.localPosition=new Vector3(0.01960638f, 6.858714f, -22.48942f);
             // The local rotation is reset to zero so any turn flyPoint picked up under the free
             // camera does not carry back to the plane.
-            flyPoint.transform.localRotation=Quaternion.Euler(0,0,0);
+            flyPoint.transform.localRotation=Quaternion.identity;
             flyScr.obj=plane;
 
             yield return new WaitForSeconds(2);
@@ -868,7 +868,7 @@ public class camSwitch : MonoBehaviour
             camText.text="Main Cam (1/5)";
             flyPoint.parent=plane;
             flyPoint.transform.localPosition=new Vector3(0.01960638f, 6.858714f, -22.48942f);
-            flyPoint.transform.localRotation=Quaternion.Euler(0,0,0);
+            flyPoint.transform.localRotation=Quaternion.identity;
             flyScr.obj=plane;
 
             yield return new WaitForSeconds(2);
@@ -889,7 +889,7 @@ public class camSwitch : MonoBehaviour
             camText.text="Main Cam (1/5)";
             flyPoint.parent=plane;
             flyPoint.transform.localPosition=new Vector3(0.01960638f, 6.858714f, -22.48942f);
-            flyPoint.transform.localRotation=Quaternion.Euler(0,0,0);
+            flyPoint.transform.localRotation=Quaternion.identity;
             flyScr.obj=plane;
 
             yield return new WaitForSeconds(2);
@@ -910,7 +910,7 @@ public class camSwitch : MonoBehaviour
             camText.text="Main Cam (1/5)";
             flyPoint.parent=plane;
             flyPoint.transform.localPosition=new Vector3(0.01960638f, 6.858714f, -22.48942f);
-            flyPoint.transform.localRotation=Quaternion.Euler(0,0,0);
+            flyPoint.transform.localRotation=Quaternion.identity;
             flyScr.obj=plane;
 
             yield return new WaitForSeconds(2);
@@ -931,7 +931,7 @@ public class camSwitch : MonoBehaviour
             camText.text="Main Cam (1/5)";
             flyPoint.parent=plane;
             flyPoint.transform.localPosition=new Vector3(0.01960638f, 6.858714f, -22.48942f);
-            flyPoint.transform.localRotation=Quaternion.Euler(0,0,0);
+            flyPoint.transform.localRotation=Quaternion.identity;
             flyScr.obj=plane;
 
             yield return new WaitForSeconds(2);
@@ -952,7 +952,7 @@ public class camSwitch : MonoBehaviour
             camText.text="Main Cam (1/5)";
             flyPoint.parent=plane;
             flyPoint.transform.localPosition=new Vector3(0.01960638f, 6.858714f, -22.48942f);
-            flyPoint.transform.localRotation=Quaternion.Euler(0,0,0);
+            flyPoint.transform.localRotation=Quaternion.identity;
             flyScr.obj=plane;
 
             yield return new WaitForSeconds(2);
@@ -973,7 +973,7 @@ public class camSwitch : MonoBehaviour
             camText.text="Main Cam (1/5)";
             flyPoint.parent=plane;
             flyPoint.transform.localPosition=new Vector3(0.01960638f, 6.858714f, -22.48942f);
-            flyPoint.transform.localRotation=Quaternion.Euler(0,0,0);
+            flyPoint.transform.localRotation=Quaternion.identity;
             flyScr.obj=plane;
 
             yield return new WaitForSeconds(2);
@@ -994,7 +994,7 @@ public class camSwitch : MonoBehaviour
             camText.text="Main Cam (1/5)";
             flyPoint.parent=plane;
             flyPoint.transform.localPosition=new Vector3(0.01960638f, 6.858714f, -22.48942f);
-            flyPoint.transform.localRotation=Quaternion.Euler(0,0,0);
+            flyPoint.transform.localRotation=Quaternion.identity;
             flyScr.obj=plane;
 
             yield return new WaitForSeconds(2);

@@ -6,7 +6,7 @@ using UnityEngine;
 /// </summary>
 public class cameraCrop : MonoBehaviour
 {
-    public Vector2 targetAspect = new Vector2(0, 0);
+    public Vector2 targetAspect = Vector2.zero;
     public float aspect1;
     public float aspect2;
     private Camera _camera;

@@ -13,6 +13,6 @@ public class planeConstantRotation : MonoBehaviour
 
 	void Update () 
 	{
-		transform.localRotation = Quaternion.Euler (0, 0, 0);
+		transform.localRotation = Quaternion.identity;
 	}
 } 

@@ -53,7 +53,7 @@ public class roadMap : MonoBehaviour
         {
             //road
             roadM.SetColor("_EmissionColor", Color.Lerp(Color.black, Color.yellow, t));
-            railM.SetColor("_EmissionColor", Color.Lerp(Color.black, new Color(1, 0, 0), t));
+            railM.SetColor("_EmissionColor", Color.Lerp(Color.black, Color.red, t));
 
             // Icons stop changing once t reaches 1; emission keeps being set at the final t.
             if (t < 1)
@@ -71,7 +71,7 @@ public class roadMap : MonoBehaviour
         {
             //road
             roadM.SetColor("_EmissionColor", Color.Lerp(Color.yellow, Color.black, t));
-            railM.SetColor("_EmissionColor", Color.Lerp(new Color(1, 0, 0), Color.black, t));
+            railM.SetColor("_EmissionColor", Color.Lerp(Color.red, Color.black, t));
             if (t < 1)
             {
                 //icons

@@ -102,10 +102,10 @@ public class timeChange : MonoBehaviour {
 				float step = dlightRotation *  Time.deltaTime;
 				Quaternion targetRotation = Quaternion.Euler(new Vector3(4.965f, 87.162f, 1.925f));
 				dlight.rotation = Quaternion.RotateTowards(dlight.rotation, targetRotation, step);
-				RenderSettings.ambientLight= Color.Lerp(new Color(1, 1, 1), new Color(0.58f, 0.49f, 0.26f), t);
+				RenderSettings.ambientLight= Color.Lerp(Color.white, new Color(0.58f, 0.49f, 0.26f), t);
 				RenderSettings.fogColor = Color32.Lerp(new Color32(204,204,204,255), new Color32(58,43,15,255), t);
 				DL.color = Color32.Lerp(new Color32(255,255,255,255), new Color32(176,147,0,255), t);
-				buildingM.SetColor("_EmissionColor", Color.Lerp(new Color(0, 0, 0), new Color(0.35f, 0.35f, 0.35f), t));
+				buildingM.SetColor("_EmissionColor", Color.Lerp(Color.black, new Color(0.35f, 0.35f, 0.35f), t));
 				buildingM.SetColor("_Color", Color.Lerp(new Color32(137,137,137,255),  new Color32(79,79,79,255), t));
 				afternoonIcon.color = Color32.Lerp(new Color32(255,255,255,255), new Color32(255,255,255,0), t);
 				duskIcon.color = Color32.Lerp(new Color32(255,255,255,0), new Color32(255,255,255,255), t);
@@ -147,7 +147,7 @@ public class timeChange : MonoBehaviour {
 				
 				RenderSettings.ambientLight= Color.Lerp(new Color(0.25f, 0.25f, 0.25f), new Color(0.8f, 0.85f, 0.65f), t);
 				RenderSettings.fogColor = Color32.Lerp(new Color32(25,25,25,255), new Color32(221,234,255,255), t);
-				buildingM.SetColor("_EmissionColor", Color.Lerp(new Color(0.75f, 0.75f, 0.75f), new Color(0, 0, 0), t));
+				buildingM.SetColor("_EmissionColor", Color.Lerp(new Color(0.75f, 0.75f, 0.75f), Color.black, t));
 				nightIcon.color = Color32.Lerp(new Color32(255,255,255,255), new Color32(255,255,255,0), t);
 				morningIcon.color = Color32.Lerp(new Color32(255,255,255,0), new Color32(255,255,255,255), t);
 				buildingM.SetColor("_Color", Color.Lerp(new Color32(101,90,0,255), new Color32(182,182,182,255), t));

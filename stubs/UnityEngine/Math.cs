@@ -175,6 +175,7 @@ namespace UnityEngine
 	{
 		public const float PI = (float)Math.PI;
 		public const float Infinity = float.PositiveInfinity;
+		public const float Deg2Rad = PI * 2F / 360F;
 		public static float Abs(float f) { return Math.Abs(f); }
 		public static float Asin(float f) { return (float)Math.Asin(f); }
 		public static float Clamp(float value, float min, float max) { return value < min ? min : value > max ? max : value; }
