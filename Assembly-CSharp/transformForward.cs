@@ -5,10 +5,10 @@ using UnityEngine;
 /// </summary>
 public class transformForward : MonoBehaviour {
 	public double speed;
-	float x;
+	float unitsPerSecond;
 	void Update() {
 		// Divides by 3, so a speed of 40 gives about 13.3 units per second.
-		x = ((float)speed / 3);
-			transform.Translate(Vector3.forward * Time.deltaTime * x);
+		unitsPerSecond = ((float)speed / 3);
+			transform.Translate(Vector3.forward * Time.deltaTime * unitsPerSecond);
 	}
 }
