@@ -66,9 +66,9 @@ public class statsMenu : MonoBehaviour
 			float newSpeedRound = (float)System.Math.Round (throttleScr.speed, 2);
 			maxSpeed = PlayerPrefs.GetFloat ("maxSpeed");
 
-			// Displayed altitude is the rounded altitude times 3 plus 110; an altitude of 10
-			// records as 140.
-			float newAltRound = (float)(System.Math.Round (planeScr.altitude, 2) * 3) + 110;
+			// The record is the altitude in feet, rounded to 2 decimals, as the HUD shows it; an
+			// altitude of 10 m records as 32.81.
+			float newAltRound = (float)System.Math.Round (planeScr.altitude * 3.28084, 2);
 			maxAlt = PlayerPrefs.GetFloat ("maxAlt");
 
 			#endregion

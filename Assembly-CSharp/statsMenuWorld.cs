@@ -53,8 +53,8 @@ public class statsMenuWorld : MonoBehaviour
 			float newSpeedRound = (float)System.Math.Round (throttleScr.speed, 2);
 			maxSpeed = PlayerPrefs.GetFloat ("maxSpeed");
 
-			// Same altitude scaling as statsMenu: rounded altitude times 3 plus 110.
-			float newAltRound = (float)(System.Math.Round (planeScr.altitude, 2) * 3) + 110;
+			// Same altitude record as statsMenu: the HUD's feet, rounded to 2 decimals.
+			float newAltRound = (float)System.Math.Round (planeScr.altitude * 3.28084, 2);
 			maxAlt = PlayerPrefs.GetFloat ("maxAlt");
 
 			#endregion

@@ -605,7 +605,7 @@ public class WorldTests : Scene
 		Assert.Equal("1.031 miles", stats.distanceFlownText.text);
 		Host.Run(0.1f);
 		Assert.Equal(100f, PlayerPrefs.GetFloat("maxSpeed"));
-		Assert.Equal(1610f, PlayerPrefs.GetFloat("maxAlt"));
+		Assert.Equal(1640.42f, PlayerPrefs.GetFloat("maxAlt"));
 		Assert.Equal("100 mph", stats.topSpeedText.text);
 		stats.throttleScr.speed = 50;
 		stats.planeScr.altitude = 100;
@@ -614,7 +614,7 @@ public class WorldTests : Scene
 		Host.Run(1f);
 		Assert.Equal("", stats.distanceFlownText.text);
 		Assert.Equal(100f, PlayerPrefs.GetFloat("maxSpeed"));
-		Assert.Equal(1610f, PlayerPrefs.GetFloat("maxAlt"));
+		Assert.Equal(1640.42f, PlayerPrefs.GetFloat("maxAlt"));
 		Host.Run(2f);
 		Assert.Equal("1.0891 miles", world.distanceType.initialText);
 		Assert.Equal("1.0891 miles", world.distanceType.GetComponent<TextMesh>().text);
